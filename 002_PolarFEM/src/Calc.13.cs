@@ -2,7 +2,7 @@ using System;
 
 namespace PolarFEM
 {
-    public class Calc:V
+    public partial class Calc:V
 	{
 		///<summary>動的計算</summary>
 		public void ExeDyn()

@@ -4,12 +4,8 @@ using System.Drawing;
 
 namespace PolarFEM
 {
-   public class Calc : V
+   public partial class Calc : V
    {
-      public Form1 frm1;
-      public Form3 frm3;
-      public Form4 frm4;
-      public Model model;
 
 
      // 調和解析（単周波数）

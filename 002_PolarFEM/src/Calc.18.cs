@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace PolarFEM
 {
-    public class Calc : V
+    public partial class Calc : V
     {
         //-----------------------------------------------------
         // 計算情報表示文字列 設定

@@ -4,7 +4,7 @@ using Microsoft.VisualBasic;
 
 namespace PolarFEM
 {
-	public class Calc : V
+	public partial class Calc : V
 	{
 
 		//全数値データの出力

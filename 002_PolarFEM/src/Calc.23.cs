@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace PolarFEM
 {
-    public class Calc : V
+    public partial class Calc : V
     {
         //------------------------------------------------------------------------------------
         //  NFormat6： 配列中に文字列を６文字で入れるために文字列フォーマットする

@@ -9,13 +9,12 @@ namespace PolarFEM
 	/// on a result pass fills the strain and stress arrays at the Gauss points; bMakeTK returns
 	/// true when the run is stopped or throws, false when it finishes.
 	/// </summary>
-	public class Calc: V
+	public partial class Calc: V
 	{
 		
 		
 		//連絡用FORM
 		
-		public Form3 frm3;
 		
 		//要素からグローバル剛性方程式を作る(線形)
 		public bool bMakeTK()

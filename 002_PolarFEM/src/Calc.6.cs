@@ -3,14 +3,13 @@ using System.Windows.Forms;
 
 namespace PolarFEM
 {
-    public class Calc : V
+    public partial class Calc : V
     {
 
         /// <summary>
         /// Must be set before the call. Otherwise the fallback in the catch block also throws, and
         /// the method returns true.
         /// </summary>
-        public Form3 frm3;
 
         /// <summary>
         /// Builds the element matrices for every element and, unless V.iNCase is 1, adds them into

@@ -9,7 +9,7 @@ namespace PolarFEM
     /// storage, or recovers integration-point strains and stresses when V.iNCase is not 0. All
     /// arrays are used from index 1 and slot 0 is left unused.
     /// </summary>
-    public class Calc : V
+    public partial class Calc : V
     {
         /// <summary>
         /// Returns false on success. Returns true when an exception is caught or when a stop

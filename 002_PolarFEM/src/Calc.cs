@@ -6,7 +6,7 @@ namespace PolarFEM{
 /// Mesh node renumbering and bandwidth estimation for the solver. The node, element and tie arrays
 /// live in V and are indexed from 1, so index 0 is never used.
 /// </summary>
-public class Calc : V
+public partial class Calc : V
 {
     /// DLL IMPORT ///
     [DllImport("PolarEXT", EntryPoint = "PolarF1")]

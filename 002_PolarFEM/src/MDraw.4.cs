@@ -9,15 +9,8 @@ namespace PolarFEM
 	/// V.iMFlag to the next mode, so changing a value here changes which handler runs on the next
 	/// click.
 	/// </summary>
-	public class MDraw : V
+	public partial class MDraw : V
 	{
-		public Form1 frm1;
-		public Form2 frm2;
-		public Form5 frm5;
-		public Form6 frm6;
-		public Form8 frm8;
-		public Form9 frm9;
-		public Model model;
 
 		public void MFlag65(MouseEventArgs e, bool Select)
 		{

@@ -11,10 +11,8 @@ namespace PolarFEM
     /// returns before any model data changes. BackUPSave always runs after validation and before
     /// the first write, so a rejected input leaves no backup entry.
     /// </summary>
-    public class Model : V
+    public partial class Model : V
     {
-        public Form1 frm1;
-        public Form2 frm2;
 
         /// <summary>
         /// Adds equivalent nodal body forces to every node of the selected elements. iVolForce 0

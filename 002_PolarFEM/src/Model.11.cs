@@ -2,10 +2,8 @@ using System.Windows.Forms;
 
 namespace PolarFEM
 {
-    public class Model : V
+    public partial class Model : V
     {
-        public Form1 frm1;
-        public Form2 frm2;
 
         /// <summary>
         /// Reads a material number and two positive values from Form2, stores them and marks the

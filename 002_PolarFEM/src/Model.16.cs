@@ -6,7 +6,7 @@ using Microsoft.VisualBasic;
 
 namespace PolarFEM
 {
-	public class Model : V
+	public partial class Model : V
 	{
 		// 旧形式のファイルを読み込む処理
 		public bool bReadOldModel(int fileNo, int version)

@@ -7,12 +7,10 @@ namespace PolarFEM
 	/// V. Most arrays are indexed from 1, so each one is allocated with count + 1 slots and slot 0
 	/// is left unused.
 	/// </summary>
-	public class Model : V
+	public partial class Model : V
 	{
 
  
-        public Form1 frm1;
-        public Form2 frm2;
 
         //---------------Resize of 3dim array ------------------
         public void ReDim3d(ref double[,,] Array1, int N1, int N2, int OldN, int NewN)

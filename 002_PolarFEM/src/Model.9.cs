@@ -4,12 +4,9 @@ using System.Windows.Forms;
 namespace PolarFEM
 {
     // 数据数据变更、拘束条件、荷重条件等设置 //
-    public class Model : V
+    public partial class Model : V
     {
-        public Form1 frm1;
-        public Form2 frm2;
 
-        public MDraw mdraw;
 
         // Y-Scriptの文字列設定 //
         // 物理量 //

@@ -4,10 +4,8 @@ using System.Drawing;
 
 namespace PolarFEM
 {
-    public class Model : V
+    public partial class Model : V
     {
-        public Form2 frm2;
-        public Form6 frm6;
 
         /// <summary>
         /// Restores every display setting to its default, including the pre-processing values
