@@ -8,8 +8,9 @@ namespace PolarFEM
         //-----------------------------------------------------
         // 計算情報表示文字列 設定
         //-----------------------------------------------------
-        public void CalcInfoTxt(int N, string S1, string S2)
+        public void CalcInfoTxt(int pos, string Str1, string S2 = "")
         {
+            int N = pos; string S1 = Str1;
 
             // Code N selects which log lines to append. The 1xxx and 3xxx to 7xxx codes append to
             // V.strCalcInfo1, and the 2xxx codes append to V.strCalcInfo2. An N with no matching

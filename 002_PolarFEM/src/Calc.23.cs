@@ -105,12 +105,12 @@ namespace PolarFEM
         //  *
         //-------------------------------------------------------------------------------------------------
 
-        public void ExtArray(bool Set)
+        public void ExtArray(bool flag)
         {
             // Every array is sized count + 1, so node numbers 1..V.iNP and element numbers
-            // 1..V.iNE can index directly. V.iNP and V.iNE must be set before calling with Set
+            // 1..V.iNE can index directly. V.iNP and V.iNE must be set before calling with flag
             // true.
-            if (Set == true)
+            if (flag == true)
             {
 
                 _dXX = new double[V.iNP + 1];

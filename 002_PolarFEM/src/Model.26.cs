@@ -740,8 +740,9 @@ namespace PolarFEM
             }
         }
         //App=0,1...,10 or Other
-        public void WaitCursor(bool Wait, int App)
+        public void WaitCursor(bool on, int flag = 0)
         {
+            bool Wait = on; int App = flag;
             if(Wait==true)
             {
                 // App 0 leaves no arrow, so frm2.button57 gets the wait cursor too. The final else

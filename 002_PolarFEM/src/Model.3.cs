@@ -196,7 +196,7 @@ namespace PolarFEM
         /// those old sizes are what the ReDim calls copy from. So the field has to be updated only
         /// after it has been read.
         /// </summary>
-        public void RedimNodes(int N1, int E1, int M1, int L1, int A1, int S1, int T1)
+        public void RedimNodes(int N1, int E1 = 0, int M1 = 0, int L1 = 0, int A1 = 0, int S1 = 0, int T1 = 0)
         {
             if (N1 != 0) {
                 int TempNP;

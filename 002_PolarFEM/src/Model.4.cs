@@ -7,7 +7,7 @@ namespace PolarFEM
 	{
 		// ◆◆◆--- 取り消し実行 ---◆◆◆
 
-		public void BackUPRestore(bool results)
+		public void BackUPRestore(bool results = true)
 		{
 			// TypeM, TypeD and TypeP default to 1 and are shown only when bShowPList is set.
 			int i, j, k, TypeM, TypeD, TypeP;
