@@ -417,7 +417,7 @@ namespace PolarFEM
 		{
 			int i, j;
 			int nTriNode = NX.Count;
-			Dictionary<long, int> segOf = new Dictionary<long, int>();
+			Dictionary<long, int> segOf = new Dictionary<long, int>(EdgeComparer.Default);
 			for (i = 0; i < segA.Count; i++)
 			{
 				long key = EKey(segA[i], segB[i]);
@@ -434,7 +434,7 @@ namespace PolarFEM
 			List<double> chordX = new List<double>();
 			List<double> chordY = new List<double>();
 
-			Dictionary<long, int> mid = new Dictionary<long, int>();
+			Dictionary<long, int> mid = new Dictionary<long, int>(EdgeComparer.Default);
 			int[] m = new int[3];
 			foreach (int[] tr in tris)
 			{
@@ -530,7 +530,7 @@ namespace PolarFEM
 			List<int[]> el = new List<int[]>();
 			if (V.bOrder2nd)
 			{
-				Dictionary<long, int> mid = new Dictionary<long, int>();
+				Dictionary<long, int> mid = new Dictionary<long, int>(EdgeComparer.Default);
 				foreach (int[] c in elems)
 				{
 					int[] c8 = new int[8];
@@ -774,6 +774,22 @@ namespace PolarFEM
 		{
 			if (a > b) { int w = a; a = b; b = w; }
 			return ((long)a << 32) | (uint)b;
+		}
+
+		// Hash for edge keys: long's own hash (low ^ high word) makes many edges collide.
+		private sealed class EdgeComparer : IEqualityComparer<long>
+		{
+			public static readonly EdgeComparer Default = new EdgeComparer();
+
+			public bool Equals(long x, long y)
+			{
+				return x == y;
+			}
+
+			public int GetHashCode(long x)
+			{
+				return (int)((ulong)(x * -7046029254386353131L) >> 32);
+			}
 		}
 
 		// Every corner of the element (3 or 4 corners, counter-clockwise) turns left by more
@@ -1077,7 +1093,7 @@ namespace PolarFEM
 
 			public void BuildEdges()
 			{
-				Edges = new HashSet<long>();
+				Edges = new HashSet<long>(EdgeComparer.Default);
 				for (int t = 0; t < Alive.Count; t++)
 				{
 					if (!Alive[t]) continue;
@@ -1100,44 +1116,70 @@ namespace PolarFEM
 			}
 
 			/// <summary>
-			/// Makes a-b an edge by flipping edges that cross it (each flip needs the two
-			/// triangles to form a convex quadrilateral). 5013 when no crossing edge can be
-			/// flipped, or a-b runs through another point.
+			/// Makes a-b an edge by flipping the edges that cross it, taken in turn from a queue
+			/// (Sloan): an edge whose two triangles do not form a convex quadrilateral goes to
+			/// the back, and a new diagonal that still crosses a-b is queued again. 5013 when a
+			/// whole round of the queue flips nothing, or a-b runs through another point.
 			/// </summary>
 			public int Recover(int a, int b)
 			{
-				int iter = 0;
-				while (!Edges.Contains(EKey(a, b)))
+				int t, i, n, j;
+				if (Edges.Contains(EKey(a, b))) return 0;
+				Queue<long> que = new Queue<long>();
+				for (t = 0; t < Alive.Count; t++)
 				{
-					if (++iter > 20000) return 5013;
-					bool bCross = false, bFlip = false;
-					for (int t = 0; t < Alive.Count && !bFlip; t++)
+					if (!Alive[t]) continue;
+					for (i = 0; i < 3; i++)
 					{
-						if (!Alive[t]) continue;
-						for (int i = 0; i < 3; i++)
-						{
-							int n = TN[3 * t + i];
-							if (n < t) continue;
-							int u = TV[3 * t + (i + 1) % 3], v = TV[3 * t + (i + 2) % 3];
-							if (u == a || u == b || v == a || v == b) continue;
-							if (!Cross(a, b, u, v)) continue;
-							bCross = true;
-							int j = (TN[3 * n] == t) ? 0 : ((TN[3 * n + 1] == t) ? 1 : 2);
-							int w1 = TV[3 * t + i], w2 = TV[3 * n + j];
-							// Both new triangles must be clearly positive (no slivers from
-							// nearly collinear points).
-							double dTol = Eps * Len2(w1, w2);
-							if (Cross(w1, w2, u, v) && Orient(w1, u, w2) > dTol && Orient(w2, v, w1) > dTol)
-							{
-								Flip(t, i, n, j);
-								bFlip = true;
-								break;
-							}
-						}
+						n = TN[3 * t + i];
+						if (n < t) continue;
+						int u = TV[3 * t + (i + 1) % 3], v = TV[3 * t + (i + 2) % 3];
+						if (u == a || u == b || v == a || v == b) continue;
+						if (Cross(a, b, u, v)) que.Enqueue(EKey(u, v));
 					}
-					if (!bCross || !bFlip) return 5013;
 				}
-				return 0;
+				int nIdle = 0;
+				int iter = 0;
+				while (que.Count > 0)
+				{
+					if (++iter > 100000) return 5013;
+					long e = que.Dequeue();
+					if (!FindEdge((int)(e >> 32), (int)(e & 0xFFFFFFFFL), out t, out i)) return 5013;
+					n = TN[3 * t + i];
+					j = (TN[3 * n] == t) ? 0 : ((TN[3 * n + 1] == t) ? 1 : 2);
+					int w1 = TV[3 * t + i], w2 = TV[3 * n + j];
+					int u1 = TV[3 * t + (i + 1) % 3], v1 = TV[3 * t + (i + 2) % 3];
+					// Both new triangles must be clearly positive (no slivers from nearly
+					// collinear points).
+					double dTol = Eps * Len2(w1, w2);
+					if (!(Orient(w1, u1, w2) > dTol && Orient(w2, v1, w1) > dTol))
+					{
+						que.Enqueue(e);
+						if (++nIdle > que.Count) return 5013;
+						continue;
+					}
+					nIdle = 0;
+					Flip(t, i, n, j);
+					if (w1 != a && w1 != b && w2 != a && w2 != b && Cross(a, b, w1, w2)) que.Enqueue(EKey(w1, w2));
+				}
+				return Edges.Contains(EKey(a, b)) ? 0 : 5013;
+			}
+
+			// Triangle t with the edge u-v opposite its vertex i, having a triangle across.
+			private bool FindEdge(int u, int v, out int t, out int i)
+			{
+				for (t = 0; t < Alive.Count; t++)
+				{
+					if (!Alive[t]) continue;
+					for (i = 0; i < 3; i++)
+					{
+						int p = TV[3 * t + (i + 1) % 3], q = TV[3 * t + (i + 2) % 3];
+						if (((p == u && q == v) || (p == v && q == u)) && TN[3 * t + i] >= 0) return true;
+					}
+				}
+				t = -1;
+				i = -1;
+				return false;
 			}
 
 			// Replaces the diagonal u-v of triangles t = (w1,u,v) and n = (w2,v,u) by w1-w2.
