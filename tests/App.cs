@@ -43,6 +43,16 @@ namespace Tests
 			return current;
 		}
 
+		/// <summary>The shared instance after File > New (no unsaved changes, so no question).</summary>
+		public static App Fresh()
+		{
+			App app = Get();
+			V.bDirtFlag = false;
+			V.bWorkFlag = false;
+			app.frm1.menuItem68.PerformClick();
+			return app;
+		}
+
 		public App()
 		{
 			frm1 = new Form1();

@@ -18,6 +18,7 @@ namespace Tests
 			Assert.NotNull(app.frm1.modelbmp);
 
 			File.Delete(Path.Combine(dir, "PolarSCR.txt"));
+			PolarFEM.V.bDirtFlag = false;
 			app.frm1.Close();
 			Assert.True(File.Exists(Path.Combine(dir, "PolarSCR.txt")));
 			Assert.True(File.Exists(Path.Combine(dir, "PolarUSED.txt")));

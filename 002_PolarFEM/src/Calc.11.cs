@@ -94,8 +94,6 @@ namespace PolarFEM
 			try
 			{
 				V.dValue = new double[V.iNP + 1];
-				// Allocated as [4, 4, iNE + 1] here, but every failure path reallocates dEFX/dEFY
-				// as [iNE + 1, 4, 4]; the layout after a run depends on which path ended it.
 				V.dEFX = new double[4, 4, V.iNE + 1];
 				V.dEFY = new double[4, 4, V.iNE + 1];
 			}
@@ -515,8 +513,8 @@ namespace PolarFEM
 					V.iConstENE = 0;
 					V.iConstENP = 0;
 					frm3.label20.BackColor = System.Drawing.SystemColors.Control;
-					V.dEFX = new double[V.iNE + 1, 4, 4];
-					V.dEFY = new double[V.iNE + 1, 4, 4];
+					V.dEFX = new double[4, 4, V.iNE + 1];
+					V.dEFY = new double[4, 4, V.iNE + 1];
 					V.dValue = new double[V.iNP + 1];
 
 					V.bAFlag = false;
@@ -560,8 +558,8 @@ namespace PolarFEM
 					V.iConstENP = 0;
 					frm3.label28.BackColor = System.Drawing.SystemColors.Control;
 					frm3.label20.BackColor = System.Drawing.SystemColors.Control;
-					V.dEFX = new double[V.iNE + 1, 4, 4];
-					V.dEFY = new double[V.iNE + 1, 4, 4];
+					V.dEFX = new double[4, 4, V.iNE + 1];
+					V.dEFY = new double[4, 4, V.iNE + 1];
 					V.dValue = new double[V.iNP + 1];
 
 					V.bAFlag = false;
@@ -608,8 +606,8 @@ namespace PolarFEM
 				V.iConstENP = 0;
 				frm3.label28.BackColor = System.Drawing.SystemColors.Control;
 				frm3.label20.BackColor = System.Drawing.SystemColors.Control;
-				V.dEFX = new double[V.iNE + 1, 4, 4];
-				V.dEFY = new double[V.iNE + 1, 4, 4];
+				V.dEFX = new double[4, 4, V.iNE + 1];
+				V.dEFY = new double[4, 4, V.iNE + 1];
 				V.dValue = new double[V.iNP + 1];
 
 				V.bAFlag = false;
@@ -711,8 +709,8 @@ namespace PolarFEM
 			V.iConstENP = 0;
 			frm3.label28.BackColor = System.Drawing.SystemColors.Control;
 			frm3.label20.BackColor = System.Drawing.SystemColors.Control;
-			V.dEFX = new double[V.iNE + 1, 4, 4];
-			V.dEFY = new double[V.iNE + 1, 4, 4];
+			V.dEFX = new double[4, 4, V.iNE + 1];
+			V.dEFY = new double[4, 4, V.iNE + 1];
 			V.dValue = new double[V.iNP + 1];
 
 			V.bAFlag = false;

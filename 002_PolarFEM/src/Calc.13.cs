@@ -361,6 +361,7 @@ namespace PolarFEM
 						{
 							dValue1[i,0]=dValue[i];
 						}
+						if(bScalarTemp)
 						for(i=1;i<=iNE;i++)
 						{
 							for(j=1;j<=3;j++)

@@ -208,6 +208,7 @@ namespace PolarFEM
 							dTU0[I] = dValue[I];
 							dValue1[I, 0] = dValue[I];
 						} //I
+						if (bScalarTemp)
 						for (I = 1; I <= iNE; I++) {
 							for (i = 1; i <= 3; i++) {
 								for (j = 1; j <= 3; j++) {

@@ -42,7 +42,7 @@ namespace PolarFEM
                 double[] Nf1 = new double[9];
                 double[] Nf2 = new double[9];
                 double[,] dE4 = new double[5, 5];
-                double[,] dJ = new double[3, 3];
+                double[,] dJ = new double[4, 4];
                 double[] stressd = new double[5];
                 double[,] dE_Polar = new double[4, 4];
                 double[] ss = new double[5];

@@ -217,7 +217,8 @@ namespace PolarFEM
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(@Application.StartupPath+@"\PolarFEM.exe");
+				// Mono は "\" 入りのパスで起動した PolarFEM のフォルダを誤るため Path.Combine で組む
+				System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "PolarFEM.exe"));
 				statusBarPanel4.Text="新規PolarFEMを起動しました．";
 				model.WriteLog();
 			}
@@ -369,6 +370,18 @@ namespace PolarFEM
 			V.bFileInput=false;
 			model.ShowPanel(true,1);
 			if(V.bCollect)GC.Collect();//ガーベージ・コレクション強制実行
+		}
+
+		//  ウィンドウにドロップしたファイルを開く (Model.DropReadModel)
+		private void Form1_DragEnter(object sender, DragEventArgs e)
+		{
+			if(e.Data.GetDataPresent(DataFormats.FileDrop))e.Effect=DragDropEffects.Copy;
+		}
+
+		private void Form1_DragDrop(object sender, DragEventArgs e)
+		{
+			string[] files=(string[])e.Data.GetData(DataFormats.FileDrop);
+			if(files!=null && files.Length>0)model.DropReadModel(files[0]);
 		}
 		
 		

@@ -1050,7 +1050,6 @@ namespace PolarFEM
 			// menuItem96
 			// 
 			this.menuItem96.Index = 3;
-			this.menuItem96.Checked = true;
 			this.menuItem96.Text = "語句の説明";
 			this.menuItem96.Click += new System.EventHandler(this.menuItem96_Click);
 			// 
@@ -1426,6 +1425,9 @@ namespace PolarFEM
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
 			this.Load += new System.EventHandler(this.Form1_Load);
 			this.Resize += new System.EventHandler(this.frm1_Resize);
+			this.AllowDrop = true;
+			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form1_DragEnter);
+			this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
 			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel4)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();

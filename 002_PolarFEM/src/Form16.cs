@@ -497,7 +497,7 @@ namespace PolarFEM
 			model.WriteLog();
 			try
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\PolarFEM.exe", "$delete");
+				System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "PolarFEM.exe"), "$delete");
 			}
 			catch
 			{

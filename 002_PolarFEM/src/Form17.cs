@@ -4,6 +4,7 @@ namespace PolarFEM
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
+	using Microsoft.VisualBasic;
 
 	//--------------------------------------------
 	//
@@ -13,11 +14,11 @@ namespace PolarFEM
 
 	/// <summary>
 	/// Tools menu, batch calculation (Form1 menuItem75, toolbar button 42). A saved model file
-	/// (label7) is calculated by a separate batch process, so PolarFEM stays free for other
-	/// work, and the results land in [case].out beside the model. Up to four runs go at once:
-	/// label9 to label12 show their case names and label13, label15, label16, label17 their
-	/// state, Aqua while the run is going. radioButton1 to radioButton3 choose the calculation
-	/// (deformation, the physics of V.iYougo, piezo coupled).
+	/// (label7, .mdl or .out) is read, calculated through calc as the calculation panel's run
+	/// buttons do, and the results are written to [case].out beside the model; the model being
+	/// edited is put back afterwards. label9 to label12 show the case names and label13,
+	/// label15, label16, label17 their state, Aqua while the run is going. radioButton1 to
+	/// radioButton3 choose the calculation (deformation, the physics of V.iYougo, piezo coupled).
 	/// </summary>
 	public class Form17 : System.Windows.Forms.Form
 	{
@@ -63,7 +64,7 @@ namespace PolarFEM
 		}
 
 		/// <summary>
-		/// Only hides the panel and clears V.bShowBatch; running batch processes go on.
+		/// Only hides the panel and clears V.bShowBatch.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
@@ -451,12 +452,19 @@ namespace PolarFEM
 
 
 		/// <summary>
-		/// Starts the batch process for the named model in the first free slot. The process is
-		/// PolarBatch.exe beside PolarFEM, given the model file and the calculation (1 deformation,
-		/// 2 the physics of V.iYougo, 3 piezo coupled) and V.iYougo.
+		/// Runs the batch calculation of the named model in the first free slot: the model in
+		/// hand is kept in a temporary file, the named model (.mdl or .out) is read, the chosen
+		/// calculation (1 deformation, 2 the physics of V.iYougo, 3 piezo coupled) runs as on the
+		/// calculation panel, a normal end writes [case].out beside the model, and the model in
+		/// hand is read back. The files are read with V.bRebootO set, as on a restart, so the
+		/// title, the file names and the used-file list stay those of the model in hand.
 		/// </summary>
 		private void button1_Click(object sender, System.EventArgs e)
 		{
+			if (V.bWorkFlag)
+			{
+				return;
+			}
 			if (this.label7.Text == "")
 			{
 				frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算を中止しました．ﾓﾃﾞﾙﾃﾞｰﾀを指定する必要があります．";
@@ -488,72 +496,194 @@ namespace PolarFEM
 				kind = 3;
 			}
 			string file = this.label7.Text;
-			System.Diagnostics.Process p = new System.Diagnostics.Process();
-			p.StartInfo.FileName = Application.StartupPath + "\\PolarBatch.exe";
-			p.StartInfo.Arguments = "\"" + file + "\" " + kind.ToString() + " " + V.iYougo.ToString();
-			p.StartInfo.UseShellExecute = false;
-			p.EnableRaisingEvents = true;
-			p.SynchronizingObject = this;
-			p.Exited += new System.EventHandler(this.Batch_Exited);
-			try
+			string ext = System.IO.Path.GetExtension(file).ToLower();
+			if (ext != ".mdl" & ext != ".out")
 			{
-				p.Start();
-			}
-			catch
-			{
-				frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算を開始できませんでした．PolarBatch.exeが見つかりません．";
+				frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算を中止しました．ﾌｧｲﾙの拡張子(.mdl,.out)が正しくありません．";
 				model.WriteLog();
 				return;
 			}
-			name[slot].Text = System.IO.Path.GetFileNameWithoutExtension(file);
-			name[slot].Tag = p;
+			string caseName = System.IO.Path.GetFileNameWithoutExtension(file);
+			string outFile = System.IO.Path.ChangeExtension(file, ".out");
+			name[slot].Text = caseName;
 			state[slot].Text = "計算中";
 			state[slot].ForeColor = Color.Aqua;
-			frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + name[slot].Text + ")を開始しました．";
+			frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")を開始しました．";
 			model.WriteLog();
-		}
+			Application.DoEvents();
 
-
-		/// <summary>
-		/// Marks the slot of a finished batch process; exit code 0 is a normal end, which has
-		/// written [case].out.
-		/// </summary>
-		private void Batch_Exited(object sender, System.EventArgs e)
-		{
-			Label[] name = { label9, label10, label11, label12 };
-			Label[] state = { label13, label15, label16, label17 };
-			System.Diagnostics.Process p = (System.Diagnostics.Process)sender;
-			for (int i = 0; i < 4; i++)
+			V.bWorkFlag = true;
+			// 作業中のモデルを一時ファイルに保存（ファイル名・タイトル・未保存の印は読み戻し後に戻す）
+			string keepOW = V.strOWFile;
+			string keepL = V.strLFile;
+			string keepText = frm1.Text;
+			bool keepDirt = V.bDirtFlag;
+			string keepInfo1 = V.strCalcInfo1;
+			string keepInfo2 = V.strCalcInfo2;
+			bool keepResults = V.bAFlag;
+			string keepFile = System.IO.Path.GetTempFileName();
+			int fn = FileSystem.FreeFile();
+			bool err;
+			try
 			{
-				if (name[i].Tag != p)
+				FileSystem.FileOpen(fn, keepFile, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+				err = model.bSaveModel(fn, keepResults, true);
+			}
+			catch
+			{
+				err = true;
+			}
+			FileSystem.FileClose(fn);
+			if (err)
+			{
+				System.IO.File.Delete(keepFile);
+				name[slot].Text = caseName;
+				state[slot].Text = "ｴﾗｰ";
+				state[slot].ForeColor = Color.Red;
+				V.bWorkFlag = false;
+				frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算を中止しました．作業中のﾓﾃﾞﾙを保存できません．";
+				model.WriteLog();
+				return;
+			}
+
+			// モデルデータの読込み（ファイルを開くと同じ）
+			bool ok = false;
+			V.bRebootO = true;
+			fn = FileSystem.FreeFile();
+			try
+			{
+				model.BackUPSave("");
+				FileSystem.FileOpen(fn, file, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
+				if (ext == ".mdl")
 				{
-					continue;
-				}
-				name[i].Tag = null;
-				if (p.ExitCode == 0)
-				{
-					state[i].Text = "終了";
-					state[i].ForeColor = Color.Yellow;
-				}
-				else
-				{
-					state[i].Text = "ｴﾗｰ";
-					state[i].ForeColor = Color.Red;
-				}
-				if (this.checkBox2.Checked)
-				{
-					if (p.ExitCode == 0)
+					string strFile = FileSystem.LineInput(fn).Substring(0, 3);
+					if (strFile == "202" || strFile == "203" || strFile == "301" || strFile == "302" || strFile == "303" || strFile == "304"
+						|| strFile == "305" || strFile == "306" || strFile == "311" || strFile == "312" || strFile == "320" || strFile == "321" || strFile == "330"
+						|| strFile == "340" || strFile == "341" || strFile == "342" || strFile == "343" || strFile == "344" || strFile == "345" || strFile == "346" || strFile == "347")
 					{
-						frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + name[i].Text + ")が終了しました．計算結果は" + name[i].Text + ".outに出力されています．";
+						ok = !model.bReadOldModel(fn, int.Parse(strFile));
 					}
 					else
 					{
-						frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + name[i].Text + ")でｴﾗｰが発生しました．";
+						FileSystem.FileClose(fn);
+						FileSystem.FileOpen(fn, file, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
+						ok = !model.bReadModel(fn, false);
 					}
-					model.WriteLog();
+				}
+				else
+				{
+					ok = !model.bReadModel(fn, true);
 				}
 			}
-			p.Dispose();
+			catch
+			{
+				ok = false;
+			}
+			FileSystem.FileClose(fn);
+			V.bRebootO = false;
+
+			// 計算（計算パネルの実行ボタンと同じ）
+			if (ok)
+			{
+				model.BackUPSave("***");
+				model.DrawReset();
+				model.ModeReset();
+				model.LampOff();
+				V.iMFlag = 0;
+				V.iCStopFlag = 0;
+				V.strCalcDate = DateTime.Today.ToString();
+				V.StartTime = DateTime.Now;
+				frm3.label32.Text = "0";
+				if (kind == 1)
+				{
+					V.strCalcInfo1 = "";
+					calc.ExeDeform();
+				}
+				else if (kind == 2)
+				{
+					V.strCalcInfo2 = "";
+					calc.ExeHeat();
+				}
+				else
+				{
+					V.strCalcInfo1 = "";
+					V.strCalcInfo2 = "";
+					calc.ExeCouple();
+					V.bCoupleFlag = false;
+				}
+				V.bStopFlag = false;
+				ok = V.iCStopFlag == 0;
+				V.iCStopFlag = 0;
+			}
+
+			// 計算結果を[ｹｰｽ名].outに保存（計算結果の保存と同じ）
+			if (ok)
+			{
+				fn = FileSystem.FreeFile();
+				try
+				{
+					FileSystem.FileOpen(fn, outFile, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+					ok = !model.bSaveModel(fn, true, true);
+				}
+				catch
+				{
+					ok = false;
+				}
+				FileSystem.FileClose(fn);
+			}
+			string message = frm1.statusBarPanel4.Text;
+
+			// 作業中のモデルを読み戻す
+			V.bRebootO = true;
+			fn = FileSystem.FreeFile();
+			try
+			{
+				FileSystem.FileOpen(fn, keepFile, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
+				model.bReadModel(fn, keepResults);
+			}
+			catch
+			{
+			}
+			FileSystem.FileClose(fn);
+			V.bRebootO = false;
+			System.IO.File.Delete(keepFile);
+			V.strOWFile = keepOW;
+			V.strLFile = keepL;
+			frm1.Text = keepText;
+			V.bDirtFlag = keepDirt;
+			V.strCalcInfo1 = keepInfo1;
+			V.strCalcInfo2 = keepInfo2;
+			this.label7.Text = file;
+			V.BackUPFlag = false;
+			frm1.toolBarButton27.ToolTipText = "取消：<取消項目>はありません";
+			V.bWorkFlag = false;
+			V.bViewRedraw = true;
+			frm1.mdraw.RefreshDraw();
+			V.bViewRedraw = false;
+
+			name[slot].Text = caseName;
+			if (ok)
+			{
+				state[slot].Text = "終了";
+				state[slot].ForeColor = Color.Yellow;
+			}
+			else
+			{
+				state[slot].Text = "ｴﾗｰ";
+				state[slot].ForeColor = Color.Red;
+			}
+			if (this.checkBox2.Checked)
+			{
+				if (ok)
+				{
+					frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")が終了しました．計算結果は" + caseName + ".outに出力されています．";
+				}
+				else
+				{
+					frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")でｴﾗｰが発生しました．" + message;
+				}
+				model.WriteLog();
+			}
 		}
 
 

@@ -1289,6 +1289,7 @@ namespace PolarFEM {
 		// テキストボックスの値を V に移す（読めない値のときは前の値のまま）
 		private void ReadValue() {
 			try { V.dScale = double.Parse(textBox1.Text); } catch { }
+			if (!checkBox6.Checked) V.dScale = 0;	// VPlot は常に dScale 倍の変位を足すので, 変形図でないときは 0
 			try { V.dContourMax = double.Parse(textBox2.Text); } catch { }
 			try { V.dContourMin = double.Parse(textBox3.Text); } catch { }
 			try { V.dCLineSize = double.Parse(textBox4.Text); } catch { }
@@ -1313,16 +1314,12 @@ namespace PolarFEM {
 			} else if (V.iAutoDeform == 1) {
 				textBox1.Text = "1";
 			}
-			try { V.dScale = double.Parse(textBox1.Text); } catch { }
+			ReadValue();
 		}
 
-		// 再描画して表示量の最大・最小を示す
+		// 再描画 (表示量の最大・最小は MDraw.DrawPlot が label13/14 に示す)
 		private void Redraw() {
 			mdraw.RefreshDraw();
-			if (V.iPFlag == 2 & V.dPmax >= V.dPmin) {
-				label13.Text = string.Format("{0:E3}", V.dPmax);
-				label14.Text = string.Format("{0:E3}", V.dPmin);
-			}
 		}
 
 		private void RadioColor(RadioButton rb) {

@@ -50,6 +50,7 @@ namespace PolarFEM {
 		private System.Windows.Forms.Button button19;
 		public System.Windows.Forms.Button button20;
 		public System.Windows.Forms.Button button21;
+		private System.Windows.Forms.Button button22;
 		public System.Windows.Forms.Button button24;
 		public System.Windows.Forms.Button button25;
 		public System.Windows.Forms.CheckBox checkBox1;
@@ -174,6 +175,7 @@ namespace PolarFEM {
 			this.textBox4 = new System.Windows.Forms.TextBox();
 			this.button4 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
+			this.button22 = new System.Windows.Forms.Button();
 			this.label7 = new System.Windows.Forms.Label();
 			this.label9 = new System.Windows.Forms.Label();
 			this.radioButton1 = new System.Windows.Forms.RadioButton();
@@ -286,6 +288,7 @@ namespace PolarFEM {
 			this.tabPage1.Controls.Add(this.label1);
 			this.tabPage1.Controls.Add(this.button3);
 			this.tabPage1.Controls.Add(this.checkBox1);
+			this.tabPage1.Controls.Add(this.button22);
 			this.tabPage1.Controls.Add(this.label2);
 			this.tabPage1.Controls.Add(this.textBox1);
 			this.tabPage1.Controls.Add(this.label3);
@@ -441,6 +444,18 @@ namespace PolarFEM {
 			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
 			this.checkBox1.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
 			this.checkBox1.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
+			// 
+			// button22
+			// 
+			this.button22.Location = new System.Drawing.Point(144, 26);
+			this.button22.Name = "button22";
+			this.button22.Size = new System.Drawing.Size(72, 24);
+			this.button22.TabIndex = 3;
+			this.button22.Text = "座標入力";
+			this.toolTip2.SetToolTip(this.button22, "入力した始点，終点の座標で直線（点）を作成");
+			this.button22.Click += new System.EventHandler(this.button22_Click);
+			this.button22.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
+			this.button22.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
 			// 
 			// label2
 			// 
@@ -1407,6 +1422,43 @@ namespace PolarFEM {
 			button3.BackColor = V.MSColor[10];
 			V.bBoxFlag = false;
 			V.bRegFlag = false;
+		}
+
+		//.....座標入力で直線作成.....
+		private void button22_Click(object sender, System.EventArgs e) {
+			// Makes a line from the start and end typed in (or picked by modes 61 and 62) in
+			// textBox1 to 4; with checkBox1 (bPointAdd) a point at the start, as mode 63 does.
+			if (V.bWorkFlag) {
+				return;
+			}
+			double x1, y1, x2, y2;
+			try {
+				x1 = double.Parse(textBox1.Text);
+				y1 = double.Parse(textBox2.Text);
+				x2 = V.bPointAdd ? x1 : double.Parse(textBox3.Text);
+				y2 = V.bPointAdd ? y1 : double.Parse(textBox4.Text);
+			} catch {
+				frm1.statusBarPanel4.Text = "直線の作成を中止しました．座標値が正しくありません．実数を入力する必要があります．";
+				model.WriteLog();
+				return;
+			}
+			model.DrawReset();
+			model.ModeReset();
+			V.iMFlag = 0;
+			model.LampOff();
+			model.BackUPSave(V.bPointAdd ? "点作成" : "直線作成");
+			if (V.iTLN + 1 > V.iReLN) { model.RedimNodes(0, 0, 0, (V.iTLN + 1) / V.iCRVmax * V.iCRVmax + V.iCRVmax, 0, 0, 0); }
+			V.iTLN++;
+			V.dLx1[V.iTLN] = x1;
+			V.dLy1[V.iTLN] = y1;
+			V.dLx2[V.iTLN] = x2;
+			V.dLy2[V.iTLN] = y2;
+			label9.Text = V.iTLN.ToString();
+			if (V.bShowCList) { model.LList(); }
+			V.bDirtFlag = true;
+			mdraw.RefreshDraw();
+			frm1.statusBarPanel4.Text = V.bPointAdd ? "点を作成しました．" : "直線を作成しました．";
+			model.WriteLog();
 		}
 
 		//.....始点の指示.....

@@ -40,7 +40,9 @@ namespace PolarFEM
                 if (iPFlag != 2)
                 {
                     // モデル表示: 要素, 辺, 結合, 線分・円弧, 基準点, 選択
-                    if (bOutline && iNE != 0) Outline();
+                    // 外形辺フラグ bInEdge は辺のカーソル指定 (bEdgeSelect) も使うので毎回作る
+                    if (iNE != 0) Outline();
+                    if (bGridDisp) DrawGridK();   // 表示メニューのグリッド表示
                     for (i = 1; i <= iNE; i++)
                         if (bCheckElem1(i)) DrawElemK(false, i);
                     if (bOutline)
@@ -67,11 +69,53 @@ namespace PolarFEM
                 {
                     DrawPlot();
                 }
+                // 表示メニューのタイトル表示 (bTitleDisp)
+                if (bTitleDisp) DrawTitleK();
             }
             catch
             {
             }
             if (bmp != null) frm1.pictureBox1.Image = bmp;
+        }
+
+        /// <summary>
+        /// The grid the grid snap (bPositSelect) snaps to: a point every dVScale/iGridDiv (dVScale
+        /// when iGridDiv is below 1) from (dGridShiftX, dGridShiftY), over the visible view; nothing
+        /// when that would be more than 400 points a side.
+        /// </summary>
+        public void DrawGridK()
+        {
+            dWScale = dVScale / dZoom;
+            double pitch = iGridDiv < 1 ? dZoom : dZoom / iGridDiv;
+            double sx = dGridShiftX / dWScale, sy = dGridShiftY / dWScale;
+            int i0 = (int)Math.Floor((dMtoWX(0) - sx) / pitch), i1 = (int)Math.Ceiling((dMtoWX(frm1.pictureBox1.Width) - sx) / pitch);
+            int j0 = (int)Math.Floor((1.0 - dMtoWY(frm1.pictureBox1.Height) - sy) / pitch), j1 = (int)Math.Ceiling((1.0 - dMtoWY(0) - sy) / pitch);
+            if (i1 - i0 > 400 || j1 - j0 > 400) return;
+            float d = (float)(1.0 / dWidth());
+            using (SolidBrush b = new SolidBrush(Color.Gray))
+            {
+                for (int i = i0; i <= i1; i++)
+                    for (int j = j0; j <= j1; j++)
+                        frm1.mgrfx.FillRectangle(b, (float)(i * pitch + sx + dVSXM) - d, (float)(1.0 - j * pitch - sy + dVSYM) - d, 2 * d, 2 * d);
+            }
+        }
+
+        /// <summary>
+        /// The model's title and subtitle (strTitle1, strTitle2) at the top left of the view.
+        /// </summary>
+        public void DrawTitleK()
+        {
+            System.Drawing.Drawing2D.GraphicsState st = frm1.mgrfx.Save();
+            frm1.mgrfx.ResetTransform();
+            Color back = iPFlag != 2 ? cVBackColor : cPBackColor;
+            using (SolidBrush b = new SolidBrush(back.GetBrightness() > 0.5f ? Color.Black : Color.White))
+            using (Font f1 = new Font(frm1.Font.FontFamily, 12, FontStyle.Bold))
+            using (Font f2 = new Font(frm1.Font.FontFamily, 9))
+            {
+                frm1.mgrfx.DrawString(strTitle1, f1, b, 8, 8);
+                frm1.mgrfx.DrawString(strTitle2, f2, b, 8, 12 + f1.GetHeight(frm1.mgrfx));
+            }
+            frm1.mgrfx.Restore(st);
         }
 
         /// <summary>
@@ -82,8 +126,14 @@ namespace PolarFEM
         void DrawPlot()
         {
             if (!bAFlag) return;
+            frm4.DeformScale();     // 自動/実寸の変形倍率は表示する変位ごとに決め直す (Form12 のアニメは iAutoDeform 2 で止める)
             vplot.UUMaxMin();
             vplot.ValueNode();
+            if (dPmax >= dPmin)
+            {
+                frm4.label13.Text = string.Format("{0:E3}", dPmax);
+                frm4.label14.Text = string.Format("{0:E3}", dPmin);
+            }
             dWScale = dVScale / dZoomP;
             if (frm4.checkBox3.Checked) { if (!bOrder2nd) vplot.DrawBrush1(); else vplot.DrawBrush2(); }
             if (frm4.checkBox4.Checked) vplot.DrawElemAve();

@@ -133,8 +133,7 @@ namespace PolarFEM
 		private static void RemoveBoundary(int N, ref int n, ref int nmax, ref int[] count, ref int[,] curve, ref bool[,] arc)
 		{
 			int k, l, k2;
-			// A number that is no longer listed (an earlier deletion in the same pass renumbered
-			// the rows) leaves the lists unchanged.
+			// A number that is not listed leaves the lists unchanged.
 			if (N < 1 || N > n)
 			{
 				return;

@@ -1247,9 +1247,11 @@ namespace PolarFEM
                 }
 
                 // This throws on an empty dirname. The empty catch then silently skips the save.
-                if (dirname.Substring(dirname.Length - 1, 1) != "\\")
+                // Image.Save hands the path to GDI+ as it is, so the folder is joined with the
+                // system's own separator.
+                if (dirname.Substring(dirname.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
                 {
-                    dirname = dirname + "\\";
+                    dirname = dirname + Path.DirectorySeparatorChar;
                 }
 
                 ext = Path.GetExtension(fname).ToLower();

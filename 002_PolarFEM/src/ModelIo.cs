@@ -270,7 +270,8 @@ namespace PolarFEM
                         sREAD = FileSystem.LineInput(fileNo);
                         iREADLen = sREAD.Length;
                         // Each branch checks the length first so the fixed-position Substring
-                        // calls cannot throw on a short line.
+                        // calls cannot throw on a short line. Every keyword is tried on its own, so
+                        // a line that is not "extended" still reaches the sizing test and so on.
                         if (iREADLen >= 8 && bMesh[0] == false)
                         {
                             if ((string.Compare(sREAD.Substring(0, 1), "e") == 0 || string.Compare(sREAD.Substring(0, 1), "E") == 0) & (string.Compare(sREAD.Substring(1, 1), "x") == 0 || string.Compare(sREAD.Substring(1, 1), "X") == 0) & (string.Compare(sREAD.Substring(2, 1), "t") == 0 || string.Compare(sREAD.Substring(2, 1), "T") == 0) & (string.Compare(sREAD.Substring(3, 1), "e") == 0 || string.Compare(sREAD.Substring(3, 1), "E") == 0) & (string.Compare(sREAD.Substring(4, 1), "n") == 0 || string.Compare(sREAD.Substring(4, 1), "N") == 0) & (string.Compare(sREAD.Substring(5, 1), "d") == 0 || string.Compare(sREAD.Substring(5, 1), "D") == 0) & (string.Compare(sREAD.Substring(6, 1), "e") == 0 || string.Compare(sREAD.Substring(6, 1), "E") == 0) & (string.Compare(sREAD.Substring(7, 1), "d") == 0 || string.Compare(sREAD.Substring(7, 1), "D") == 0))
@@ -282,7 +283,7 @@ namespace PolarFEM
                                 bMesh[0] = true;
                             }
                         }
-                        else if (iREADLen >= 6 && bMesh[1] == false)
+                        if (iREADLen >= 6 && bMesh[1] == false)
                         {
                             if ((string.Compare(sREAD.Substring(0, 1), "s") == 0 || string.Compare(sREAD.Substring(0, 1), "S") == 0) & (string.Compare(sREAD.Substring(1, 1), "i") == 0 || string.Compare(sREAD.Substring(1, 1), "I") == 0) & (string.Compare(sREAD.Substring(2, 1), "z") == 0 || string.Compare(sREAD.Substring(2, 1), "Z") == 0) & (string.Compare(sREAD.Substring(3, 1), "i") == 0 || string.Compare(sREAD.Substring(3, 1), "I") == 0) & (string.Compare(sREAD.Substring(4, 1), "n") == 0 || string.Compare(sREAD.Substring(4, 1), "N") == 0) & (string.Compare(sREAD.Substring(5, 1), "g") == 0 || string.Compare(sREAD.Substring(5, 1), "G") == 0))
                             {
@@ -331,7 +332,7 @@ namespace PolarFEM
                                 bMesh[1] = true;
                             }
                         }
-                        else if (iREADLen >= 8 && bMesh[2] == false)
+                        if (iREADLen >= 8 && bMesh[2] == false)
                         {
                             if ((string.Compare(sREAD.Substring(0, 1), "e") == 0 || string.Compare(sREAD.Substring(0, 1), "E") == 0) & (string.Compare(sREAD.Substring(1, 1), "l") == 0 || string.Compare(sREAD.Substring(1, 1), "L") == 0) & (string.Compare(sREAD.Substring(2, 1), "e") == 0 || string.Compare(sREAD.Substring(2, 1), "E") == 0) & (string.Compare(sREAD.Substring(3, 1), "m") == 0 || string.Compare(sREAD.Substring(3, 1), "M") == 0) & (string.Compare(sREAD.Substring(4, 1), "e") == 0 || string.Compare(sREAD.Substring(4, 1), "E") == 0) & (string.Compare(sREAD.Substring(5, 1), "n") == 0 || string.Compare(sREAD.Substring(5, 1), "N") == 0) & (string.Compare(sREAD.Substring(6, 1), "t") == 0 || string.Compare(sREAD.Substring(6, 1), "T") == 0) & (string.Compare(sREAD.Substring(7, 1), "s") == 0 || string.Compare(sREAD.Substring(7, 1), "S") == 0))  // elements
                             {
@@ -505,7 +506,7 @@ namespace PolarFEM
                                 bMesh[2] = true;
                             }
                         }
-                        else if (iREADLen >= 12 && bMesh[3] == false)                // connectivity
+                        if (iREADLen >= 12 && bMesh[3] == false)                // connectivity
                         {
                             if ((string.Compare(sREAD.Substring(0, 1), "c") == 0 || string.Compare(sREAD.Substring(0, 1), "C") == 0) &  // connectivity
 (string.Compare(sREAD.Substring(1, 1), "o") == 0 || string.Compare(sREAD.Substring(1, 1), "O") == 0) &
@@ -645,7 +646,7 @@ namespace PolarFEM
                                 bMesh[3] = true;
                             }
                         }
-                        else if (iREADLen >= 11 && bMesh[4] == false && (string.Compare(sREAD.Substring(0, 1), "c") == 0 || string.Compare(sREAD.Substring(0, 1), "C") == 0) & (string.Compare(sREAD.Substring(1, 1), "o") == 0 || string.Compare(sREAD.Substring(1, 1), "O") == 0) & (string.Compare(sREAD.Substring(2, 1), "o") == 0 || string.Compare(sREAD.Substring(2, 1), "O") == 0) & (string.Compare(sREAD.Substring(3, 1), "r") == 0 || string.Compare(sREAD.Substring(3, 1), "R") == 0) & (string.Compare(sREAD.Substring(4, 1), "d") == 0 || string.Compare(sREAD.Substring(4, 1), "D") == 0) & (string.Compare(sREAD.Substring(5, 1), "i") == 0 || string.Compare(sREAD.Substring(5, 1), "I") == 0) & (string.Compare(sREAD.Substring(6, 1), "n") == 0 || string.Compare(sREAD.Substring(6, 1), "N") == 0) & (string.Compare(sREAD.Substring(7, 1), "a") == 0 || string.Compare(sREAD.Substring(7, 1), "A") == 0) & (string.Compare(sREAD.Substring(8, 1), "t") == 0 || string.Compare(sREAD.Substring(8, 1), "T") == 0) & (string.Compare(sREAD.Substring(9, 1), "e") == 0 || string.Compare(sREAD.Substring(9, 1), "E") == 0) & (string.Compare(sREAD.Substring(10, 1), "s") == 0 || string.Compare(sREAD.Substring(10, 1), "S") == 0))                        // coordinates
+                        if (iREADLen >= 11 && bMesh[4] == false && (string.Compare(sREAD.Substring(0, 1), "c") == 0 || string.Compare(sREAD.Substring(0, 1), "C") == 0) & (string.Compare(sREAD.Substring(1, 1), "o") == 0 || string.Compare(sREAD.Substring(1, 1), "O") == 0) & (string.Compare(sREAD.Substring(2, 1), "o") == 0 || string.Compare(sREAD.Substring(2, 1), "O") == 0) & (string.Compare(sREAD.Substring(3, 1), "r") == 0 || string.Compare(sREAD.Substring(3, 1), "R") == 0) & (string.Compare(sREAD.Substring(4, 1), "d") == 0 || string.Compare(sREAD.Substring(4, 1), "D") == 0) & (string.Compare(sREAD.Substring(5, 1), "i") == 0 || string.Compare(sREAD.Substring(5, 1), "I") == 0) & (string.Compare(sREAD.Substring(6, 1), "n") == 0 || string.Compare(sREAD.Substring(6, 1), "N") == 0) & (string.Compare(sREAD.Substring(7, 1), "a") == 0 || string.Compare(sREAD.Substring(7, 1), "A") == 0) & (string.Compare(sREAD.Substring(8, 1), "t") == 0 || string.Compare(sREAD.Substring(8, 1), "T") == 0) & (string.Compare(sREAD.Substring(9, 1), "e") == 0 || string.Compare(sREAD.Substring(9, 1), "E") == 0) & (string.Compare(sREAD.Substring(10, 1), "s") == 0 || string.Compare(sREAD.Substring(10, 1), "S") == 0))                        // coordinates
                         {
                             // The line after the keyword holds the node count, which replaces the
                             // count taken from sizing.

@@ -219,9 +219,10 @@ namespace PolarFEM
 							}
 						}
 					}
-					// DelBEX runs in the order the elements were collected. The buffer is cleared
-					// for each selected curve because V.iNEX can change after the deletions.
-					for (j = 1; j <= CoNum; j++) {
+					// DelBEX renumbers the rows after the one it deletes, so the rows collected in
+					// ascending order are deleted from the last. The buffer is cleared for each
+					// selected curve because V.iNEX can change after the deletions.
+					for (j = CoNum; j >= 1; j--) {
 						mesh.DelBEX(EleSet[j]);
 					}
 					CoNum = 0;
@@ -239,7 +240,7 @@ namespace PolarFEM
 							}
 						}
 					}
-					for (j = 1; j <= Num; j++) {
+					for (j = Num; j >= 1; j--) {
 						mesh.DelBIN(NodeSet[j]);
 					}
 					Num = 0;

@@ -94,8 +94,9 @@ namespace PolarFEM
 		public static double[] dModX;
 		public static double[] dModY;
 
-		// Arc input: 1..5 (Form5 buttons), read by MDraw.3/4 and Model.12. 0 = none chosen.
-		public static int iArcType = 0;
+		// Arc input: 1..5 (Form5 radioButton1..5), read by MDraw.3/4 and Model.12. 1 matches
+		// radioButton1, which starts checked.
+		public static int iArcType = 1;
 
 		// Renumbering direction (Form2 textBox26/27).
 		public static double dRenumX;

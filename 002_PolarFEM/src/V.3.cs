@@ -240,7 +240,7 @@ namespace PolarFEM
 		public static int iInfEdge = 0;
 		public static int iRenumDir = 0;
 		public static int iMoveNear = 0;
-		public static int iRDataType = 0;
+		public static int iRDataType = 3;	// Form2 radioButton26, which starts checked
 
 		// Node neighbour lists built by Model.NodeModify for mode 14.
 		public static int[] NMod;

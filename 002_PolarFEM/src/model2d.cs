@@ -155,7 +155,7 @@ namespace PolarFEM
                             i = 1;
                             while (i <= EList2345)
                             {
-                                this.mesh.DelBEX(EList1[i]);
+                                this.mesh.DelBEX(EList1[i] - i + 1);	// each delete renumbers the later rows
                                 i++;
                             }
                             // The list is emptied after each curve so that rows deleted for one
@@ -185,7 +185,7 @@ namespace PolarFEM
                             i = 1;
                             while (i <= EList6789)
                             {
-                                this.mesh.DelBIN(IList1[i]);
+                                this.mesh.DelBIN(IList1[i] - i + 1);
                                 i++;
                             }
                             EList6789 = 0;
@@ -265,7 +265,7 @@ namespace PolarFEM
                             i = 1;
                             while (i <= EList2345)
                             {
-                                this.mesh.DelBEX(EList1[i]);
+                                this.mesh.DelBEX(EList1[i] - i + 1);	// each delete renumbers the later rows
                                 i++;
                             }
                             EList2345 = 0;
@@ -291,7 +291,7 @@ namespace PolarFEM
                             i = 1;
                             while (i <= EList6789)
                             {
-                                this.mesh.DelBIN(IList1[i]);
+                                this.mesh.DelBIN(IList1[i] - i + 1);
                                 i++;
                             }
                             EList6789 = 0;
@@ -521,7 +521,7 @@ namespace PolarFEM
                     }
                     for (i = 1; i <= EList2345; i++)
                     {
-                        this.mesh.DelBEX(EList1[i]);
+                        this.mesh.DelBEX(EList1[i] - i + 1);	// each delete renumbers the later rows
                     }
                     i = 1;
                     while (i <= V.iNIN)
@@ -543,7 +543,7 @@ namespace PolarFEM
                     }
                     for (i = 1; i <= EList6789; i++)
                     {
-                        this.mesh.DelBIN(IList1[i]);
+                        this.mesh.DelBIN(IList1[i] - i + 1);
                     }
                     if (Flag1)
                     {

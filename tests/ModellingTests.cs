@@ -1,0 +1,288 @@
+using System;
+using System.Windows.Forms;
+using PolarFEM;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Building a model by hand: curves, mesh, node and element edits, conditions, materials,
+	/// element order and undo, driven through the panels' buttons and clicks on the model view.
+	/// </summary>
+	public class ModellingTests
+	{
+		/// <summary>A click of the given button at model coordinates (x, y).</summary>
+		static void Click(App app, double x, double y, MouseButtons b = MouseButtons.Left)
+		{
+			double s = V.dZoom / V.dVScale;
+			var e = new MouseEventArgs(b, 1, app.mdraw.iWtoMX(x * s), app.mdraw.iWtoMY(1 - y * s), 0);
+			app.mdraw.MouseDown(e);
+			app.mdraw.MouseUp(e);
+		}
+
+		/// <summary>A control of a form by its field name (many are private).</summary>
+		static T C<T>(object form, string name) where T : class
+		{
+			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+		}
+
+		static void Press(object form, string name) { C<Button>(form, name).PerformClick(); }
+
+		/// <summary>Shows a page of Form2: top tab (0 model, 1 mesh, 2 material, 3 conditions), and the sub tab.</summary>
+		static void Tab(App app, int top, int sub = 0)
+		{
+			app.frm2.tabControl1.SelectedIndex = top;
+			if (top == 0) { app.frm2.tabControl4.SelectedIndex = sub; }
+			if (top == 3) { app.frm2.tabControl2.SelectedIndex = sub; }
+			Application.DoEvents();
+		}
+
+		/// <summary>File > New with grid snap on (pitch 0.02), so clicks land on exact points.</summary>
+		static App Start()
+		{
+			App app = App.Fresh();
+			if (!V.bGridSnap) { app.frm1.menuItem40.PerformClick(); }
+			return app;
+		}
+
+		/// <summary>A quad made by four clicks in mode 1 (Form2 "ｶｰｿﾙ指定").</summary>
+		static void Quad(App app, double x1, double y1, double x2, double y2)
+		{
+			Press(app.frm2, "button2");
+			Click(app, x1, y1); Click(app, x2, y1); Click(app, x2, y2); Click(app, x1, y2);
+		}
+
+		/// <summary>A line drawn with two clicks in mode 63 (Form5 "作成").</summary>
+		static void Line(App app, double x1, double y1, double x2, double y2)
+		{
+			Press(app.frm5, "button3");
+			Click(app, x1, y1); Click(app, x2, y2);
+		}
+
+		[Fact]
+		public void SquareOfFourLinesMeshesIntoTheDivisionsCount()
+		{
+			App app = Start();
+			Line(app, 0.2, 0.2, 0.6, 0.2);
+			Line(app, 0.6, 0.2, 0.6, 0.6);
+			Line(app, 0.6, 0.6, 0.2, 0.6);
+			Line(app, 0.2, 0.6, 0.2, 0.2);
+			Assert.Equal(4, V.iTLN);
+			Assert.Equal(0.6, V.dLx2[1], 9);
+
+			Tab(app, 0, 1);
+			C<RadioButton>(app.frm2, "radioButton4").Checked = true;
+			Press(app.frm2, "button84");
+			Assert.Equal(5, V.iMFlag);
+			Click(app, 0.4, 0.2); Click(app, 0.6, 0.4); Click(app, 0.4, 0.6); Click(app, 0.2, 0.4);
+			Assert.Equal(4, V.iNCurveSet);
+			C<TextBox>(app.frm2, "textBox4").Text = "3";
+			C<TextBox>(app.frm2, "textBox6").Text = "2";
+			Press(app.frm2, "button10");
+
+			Assert.Equal(6, V.iNE);
+			Assert.Equal(12, V.iNP);
+			double area = 0;
+			for (int i = 1; i <= V.iNE; i++)
+			{
+				for (int k = 1; k <= 4; k++)
+				{
+					int a = V.iINode[k, i], b = V.iINode[k % 4 + 1, i];
+					area += 0.5 * (V.dXX[a] * V.dYY[b] - V.dXX[b] * V.dYY[a]);
+				}
+			}
+			Assert.Equal(0.16, Math.Abs(area), 9);
+		}
+
+		[Fact]
+		public void TwoCoincidentNodesPickedAreMergedIntoOne()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			Assert.Equal(2, V.iNE);
+			Assert.Equal(8, V.iNP);
+
+			Press(app.frm2, "button6");
+			Click(app, 0.4, 0.2); Click(app, 0.4, 0.2);
+			Assert.Equal(2, V.iNNodeSet);
+			Press(app.frm2, "button7");
+
+			Assert.Equal(7, V.iNP);
+			Assert.Equal(V.iINode[2, 1], V.iINode[1, 2]);
+			Assert.Equal(0.4, V.dXX[V.iINode[2, 1]], 9);
+			Assert.Equal(0.2, V.dYY[V.iINode[2, 1]], 9);
+		}
+
+		[Fact]
+		public void FixLoadAndMaterialGoToTheSelection()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+
+			Tab(app, 3, 0);
+			C<CheckBox>(app.frm2, "checkBox6").Checked = true;
+			C<CheckBox>(app.frm2, "checkBox7").Checked = true;
+			Press(app.frm2, "button47");
+			Click(app, 0.2, 0.2);
+			Press(app.frm2, "button45");
+			Assert.Equal(1, V.iNB);
+			Assert.Equal(1, V.iIB[2, 1]);
+			Assert.Equal(1, V.iIB[3, 1]);
+
+			C<TextBox>(app.frm2, "textBox30").Text = "5";
+			C<TextBox>(app.frm2, "textBox31").Text = "-2";
+			Press(app.frm2, "button55");
+			Click(app, 0.4, 0.4);
+			Press(app.frm2, "button53");
+			Assert.Equal(1, V.iNF);
+			Assert.True(V.bSFXY[3]);
+			Assert.Equal(5.0, V.dFX[3]);
+			Assert.Equal(-2.0, V.dFY[3]);
+
+			Tab(app, 2);
+			C<TextBox>(app.frm2, "textBox18").Text = "2";
+			Press(app.frm2, "button31");
+			Press(app.frm2, "button29");
+			Click(app, 0.3, 0.3);
+			Press(app.frm2, "button27");
+			Assert.Equal(2, V.iMatM[1]);
+			Assert.Equal(2.1e11, V.dEE[2]);
+			Assert.Equal(1, V.iNNM);
+		}
+
+		[Fact]
+		public void FirstOrderMeshGoesToSecondOrderAndBack()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			Press(app.frm2, "button5");
+			Assert.Equal(6, V.iNP);
+			Press(app.frm2, "button95");
+			Assert.True(V.bOrder2nd);
+			Assert.Equal(13, V.iNP);
+			Assert.Equal(V.iINode[6, 1], V.iINode[8, 2]);
+			Assert.Equal(0.4, V.dXX[V.iINode[6, 1]], 9);
+			Assert.Equal(0.3, V.dYY[V.iINode[6, 1]], 9);
+			Assert.Equal(0.3, V.dXX[V.iINode[5, 1]], 9);
+			Press(app.frm2, "button110");
+			Assert.False(V.bOrder2nd);
+			Assert.Equal(6, V.iNP);
+			Assert.Equal(0.6, V.dXX[V.iINode[3, 2]], 9);
+		}
+
+		[Fact]
+		public void UndoBringsBackTheModelBeforeTheLastChange()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			Press(app.frm2, "button4");
+			Click(app, 0.3, 0.3);
+			Press(app.frm2, "button3");
+			Assert.Equal(1, V.iNE);
+			Assert.Equal(0.4, V.dXX[V.iINode[1, 1]], 9);
+			app.frm1.menuItem53.PerformClick();
+			Assert.Equal(2, V.iNE);
+			Assert.Equal(8, V.iNP);
+			Assert.Equal(0.2, V.dXX[V.iINode[1, 1]], 9);
+		}
+
+		[Fact]
+		public void LineAndArcTypedInAreMade()
+		{
+			App app = Start();
+			C<TextBox>(app.frm5, "textBox1").Text = "1";
+			C<TextBox>(app.frm5, "textBox2").Text = "2";
+			C<TextBox>(app.frm5, "textBox3").Text = "3";
+			C<TextBox>(app.frm5, "textBox4").Text = "4";
+			Press(app.frm5, "button22");
+			Assert.Equal(1, V.iTLN);
+			Assert.Equal(new[] { 1.0, 2.0, 3.0, 4.0 }, new[] { V.dLx1[1], V.dLy1[1], V.dLx2[1], V.dLy2[1] });
+
+			// The panel opens on "centre, radius, angles".
+			app.frm5.tabControl1.SelectedIndex = 1;
+			C<TextBox>(app.frm5, "textBox5").Text = "1";
+			C<TextBox>(app.frm5, "textBox6").Text = "1";
+			C<TextBox>(app.frm5, "textBox13").Text = "2";
+			C<TextBox>(app.frm5, "textBox14").Text = "0";
+			C<TextBox>(app.frm5, "textBox15").Text = "90";
+			Press(app.frm5, "button1");
+			Assert.Equal(1, V.iTCN);
+			Assert.Equal(2.0, V.dRad[1]);
+			Assert.Equal(1.0, V.dCntX[1]);
+			Assert.Equal(Math.PI / 2, V.dAng2[1], 9);
+		}
+
+		[Fact]
+		public void DeletingALineRemovesEveryBoundaryBuiltOnIt()
+		{
+			App app = Start();
+			Line(app, 0.2, 0.2, 0.6, 0.2);
+			Line(app, 0.6, 0.2, 0.6, 0.6);
+			Line(app, 0.6, 0.6, 0.2, 0.6);
+			Line(app, 0.2, 0.6, 0.2, 0.2);
+			Tab(app, 1);
+			for (int n = 0; n < 2; n++)
+			{
+				Press(app.frm2, "button86");
+				Click(app, 0.4, 0.2); Click(app, 0.6, 0.4); Click(app, 0.4, 0.6); Click(app, 0.2, 0.4);
+				Press(app.frm2, "button85");
+			}
+			Assert.Equal(2, V.iNEX);
+
+			app.frm5.tabControl1.SelectedIndex = 2;
+			Press(app.frm5, "button21");
+			Click(app, 0.4, 0.2);
+			Press(app.frm5, "button12");
+			Assert.Equal(3, V.iTLN);
+			Assert.Equal(0, V.iNEX);
+			Assert.Empty(app.frm2.listBox1.Items);
+		}
+
+		static double SignedArea(int e)
+		{
+			double a = 0;
+			for (int k = 1; k <= 4; k++)
+			{
+				int p = V.iINode[k, e], q = V.iINode[k % 4 + 1, e];
+				a += 0.5 * (V.dXX[p] * V.dYY[q] - V.dXX[q] * V.dYY[p]);
+			}
+			return a;
+		}
+
+		[Fact]
+		public void CleanTurnsReversedElementsAndDropsDoubleOnes()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			Quad(app, 0.4, 0.4, 0.6, 0.2);
+			Press(app.frm2, "button5");
+			Assert.True(SignedArea(3) < 0);
+			Press(app.frm2, "button8");
+			Assert.Equal(2, V.iNE);
+			Assert.True(SignedArea(1) > 0);
+			Assert.True(SignedArea(2) > 0);
+			Assert.Equal(6, V.iNP);
+		}
+
+		[Fact]
+		public void RenumberingAlongYNarrowsTheBand()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.3, 0.3);
+			Quad(app, 0.2, 0.4, 0.3, 0.5);
+			Quad(app, 0.2, 0.3, 0.3, 0.4);
+			Press(app.frm2, "button5");
+			Tab(app, 0, 5);
+			Press(app.frm2, "button111");
+			int before = V.iMband;
+			C<RadioButton>(app.frm2, "radioButton16").Checked = true;
+			Press(app.frm2, "button43");
+			Assert.True(V.iMband < before, V.iMband + " !< " + before);
+			for (int i = 1; i < V.iNP; i++) { Assert.True(V.dYY[i] <= V.dYY[i + 1] + 1e-12); }
+		}
+	}
+}
