@@ -362,6 +362,20 @@ namespace Tests
 				Near(d33 * Vt / H, V.dEY[1, 1, k], 1e-6);
 				Assert.True(Math.Abs(V.dSX[1, 1, k]) < 1e-6);
 			}
+			// A dynamic run (piezo coefficients now 0) solves the field with ExeHeatDyn every
+			// step: still the straight line.
+			PiezoMaterial(app, 0, 0, 0);
+			app.frm3.checkBox2.Checked = true;
+			try
+			{
+				Run(app, "button15", "textBox9", "1e-6", "textBox10", "4", "textBox16", "2");
+			}
+			finally
+			{
+				app.frm3.checkBox2.Checked = false;
+			}
+			Done(app);
+			for (int i = 1; i <= V.iNP; i++) Assert.Equal(Vt * V.dYY[i] / H, V.dValue1[i, 2], 6);
 		}
 
 		[Fact]

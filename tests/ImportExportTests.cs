@@ -21,7 +21,6 @@ namespace Tests
 			return d;
 		}
 
-		public static string Log = "";
 		static T Field<T>(object o, string name) where T : class
 		{
 			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
@@ -45,10 +44,9 @@ namespace Tests
 			EventHandler shown = null;
 			shown = (s, e) =>
 			{
-				Log += "vis " + form.Visible + ";";
 				if (!form.Visible) return;
 				form.VisibleChanged -= shown;
-				form.BeginInvoke((Action)(() => { name.Text = path; Log += "click;"; ok.PerformClick(); Log += "res " + form.DialogResult + ";"; }));
+				form.BeginInvoke((Action)(() => { name.Text = path; ok.PerformClick(); }));
 			};
 			form.VisibleChanged += shown;
 		}
@@ -66,7 +64,6 @@ namespace Tests
 			Field<RadioButton>(app.frm2, "radioButton25").Checked = true;		// 節点
 			Assert.Equal(1, V.iRDataType);
 			Run(open, pts, Field<Button>(app.frm2, "button60").PerformClick);
-			Assert.True(V.iNP == 6, "DBG " + Log + open.FileName + "|" + app.frm1.statusBarPanel4.Text + "|" + V.iRDataType);
 			Field<RadioButton>(app.frm2, "radioButton24").Checked = true;		// 要素
 			Assert.Equal(2, V.iRDataType);
 			Run(open, els, Field<Button>(app.frm2, "button60").PerformClick);
@@ -99,6 +96,35 @@ namespace Tests
 			Assert.Equal(2 * Math.PI / 3, V.dAng2[1], 12);
 			Assert.Equal("1", app.frm5.label9.Text);
 			Assert.Equal("1", app.frm5.label5.Text);
+		}
+
+		// An IGES line (110) and an arc (100) whose parameters end with the record delimiter, as the
+		// format has them.
+		[Fact]
+		public void IgesLineAndArcBecomeTheModelsLineAndArc()
+		{
+			var app = App.Fresh();
+			Func<string, char, int, string> rec = (d, s, n) => d.PadRight(72).Substring(0, 72) + s + n.ToString().PadLeft(7);
+			Func<string, int, int, string> par = (d, de, n) => rec(d.PadRight(64) + de.ToString().PadLeft(8), 'P', n);
+			string f = Path.Combine(TempDir(), "part.igs");
+			File.WriteAllText(f, string.Join("\n", new[] {
+				rec("hand made", 'S', 1),
+				rec("1H,,1H;,4Hpart,8Hpart.igs,,,32,38,6,308,15,,1.0,2,2HMM,1,0.01;", 'G', 1),
+				rec("     110       1       0       0       0       0                00000000", 'D', 1),
+				rec("     110       0       0       1       0       0       0       0       0", 'D', 2),
+				rec("     100       2       0       0       0       0                00000000", 'D', 3),
+				rec("     100       0       0       1       0       0       0       0       0", 'D', 4),
+				par("110,0.,0.,0.,30.,0.,0.;", 1, 1),
+				par("100,0.,30.,10.,30.,0.,30.,20.;", 3, 2),
+				rec("S      1G      1D      4P      2", 'T', 1) }) + "\n");
+			Run(app.frm1.openFileDialog1, f, app.frm1.menuItem92.PerformClick);
+
+			Assert.Equal(1, V.iTLN);
+			Assert.Equal(new[] { 0.0, 0.0, 30.0, 0.0 }, new[] { V.dLx1[1], V.dLy1[1], V.dLx2[1], V.dLy2[1] });
+			Assert.Equal(1, V.iTCN);
+			Assert.Equal(new[] { 30.0, 10.0, 10.0 }, new[] { V.dCntX[1], V.dCntY[1], V.dRad[1] });
+			Assert.Equal(1.5 * Math.PI, V.dAng1[1], 12);
+			Assert.Equal(0.5 * Math.PI, V.dAng2[1], 12);
 		}
 
 		[Fact]

@@ -141,5 +141,313 @@ namespace Tests
 			for (int k = 1; k <= n; k++)
 				Assert.Equal(V.cContour[k].ToArgb(), Pixel(app, 2.0 * (k - 0.5) / n, 0.5).ToArgb());
 		}
+		[Fact]
+		public void TermMenuRenamesTheFieldAndTurnsTheGradient()
+		{
+			var app = Open(Bar);
+			Tab(app.frm3, 1);
+			Click(app.frm3, "button3");
+			app.frm1.menuItem28.PerformClick();
+			app.frm1.menuItem82.PerformClick();		// 表示 > 用語 > 電場: E = -grad V
+			Assert.Equal(1, V.iYougo);
+			Assert.Equal("Ex", app.frm4.radioButton21.Text);
+			app.frm4.radioButton21.PerformClick();
+			Assert.Equal(18, V.iVFlag);
+			for (int i = 1; i <= V.iNP; i++) Assert.Equal(-50, V.dPN[i], 6);
+			app.frm1.menuItem81.PerformClick();		// 熱伝導: the temperature gradient itself
+			Assert.Equal("T 'x", app.frm4.radioButton21.Text);
+			for (int i = 1; i <= V.iNP; i++) Assert.Equal(50, V.dPN[i], 6);
+		}
+
+		static void Drag(App app, MouseButtons b, int x1, int y1, int x2, int y2)
+		{
+			app.mdraw.MouseDown(new MouseEventArgs(b, 1, x1, y1, 0));
+			app.mdraw.MouseMove(new MouseEventArgs(b, 0, (x1 + x2) / 2, (y1 + y2) / 2, 0));
+			app.mdraw.MouseMove(new MouseEventArgs(b, 0, x2, y2, 0));
+			app.mdraw.MouseUp(new MouseEventArgs(b, 1, x2, y2, 0));
+		}
+
+		[Fact]
+		public void ViewZoomsPansAndZoomsToABox()
+		{
+			var app = Open(Plate);
+			Tab(app.frm3, 0);
+			Click(app.frm3, "button1");
+			app.frm1.menuItem28.PerformClick();
+			MDraw d = app.mdraw;
+			// A left drag downwards zooms in about the point pressed, which stays where it is.
+			double z = V.dZoomP, x = d.dMtoWX(200), y = d.dMtoWY(300);
+			Drag(app, MouseButtons.Left, 200, 300, 200, 360);
+			Assert.True(V.dZoomP > z);
+			Assert.Equal(x * V.dZoomP / z, d.dMtoWX(200), 6);
+			Assert.Equal(y * V.dZoomP / z - (V.dZoomP / z - 1), d.dMtoWY(300), 6);
+			// A right drag pans the picture with the mouse.
+			x = d.dMtoWX(200); y = d.dMtoWY(200);
+			Drag(app, MouseButtons.Right, 200, 200, 250, 250);
+			Assert.Equal(x, d.dMtoWX(250), 6);
+			Assert.Equal(y, d.dMtoWY(250), 6);
+			// View > 画面表示 > 領域ズーム, then a box round the left half of the plate: the box
+			// fills the view, and the mode before it comes back.
+			app.frm1.menuItem74.PerformClick();
+			Assert.Equal(100, V.iMFlag);
+			double w = V.dVScale / V.dZoomP;
+			Drag(app, MouseButtons.Left, d.iWtoMX(0 / w), d.iWtoMY(1 - 1 / w), d.iWtoMX(1 / w), d.iWtoMY(1 - 0 / w));
+			Assert.Equal(0, V.iMFlag);
+			Assert.False(V.bBoxFlag);
+			w = V.dVScale / V.dZoomP;
+			// The box centre (0.5, 0.5) at the view centre, the box (1 x 1) over the whole view
+			// (to the pixels the box was drawn with).
+			Assert.Equal(0.5, 0.5 / w + V.dVSXP + V.dShift, 2);
+			Assert.Equal(0.5, 1 - 0.5 / w + V.dVSYP - V.dShift, 2);
+			Assert.Equal(1, 1 / w, 2);
+			// A right click with no box ends zone zoom too.
+			app.frm1.menuItem74.PerformClick();
+			d.MouseDown(new MouseEventArgs(MouseButtons.Right, 1, 100, 100, 0));
+			d.MouseUp(new MouseEventArgs(MouseButtons.Right, 1, 100, 100, 0));
+			Assert.Equal(0, V.iMFlag);
+		}
+
+		// Where a saved picture shows the model (not the background), every fourth pixel.
+		static string Mask(string file)
+		{
+			var sb = new System.Text.StringBuilder();
+			using (var b = new System.Drawing.Bitmap(file))
+				for (int y = 0; y < b.Height; y += 4)
+					for (int x = 0; x < b.Width; x += 4)
+						sb.Append(b.GetPixel(x, y).ToArgb() == V.cPBackColor.ToArgb() ? '.' : '#');
+			return sb.ToString();
+		}
+
+		[Fact]
+		public void EigenModeWindowStepsAnimatesAndSavesFrames()
+		{
+			var app = Open(Plate);
+			Tab(app.frm3, 3);
+			Click(app.frm3, "button13");				// 固有値 > 実行
+			Assert.True(V.bCalcEigen && V.bAFlag, app.frm3.label7.Text);
+			app.frm1.menuItem28.PerformClick();
+			app.frm4.radioButton22.PerformClick();		// automatic deformation scale
+			Click(app.frm4, "radioButton3");			// |U|
+			app.frm1.menuItem65.PerformClick();		// ツール > 可視化 > 固有ﾓｰﾄﾞ
+			app.frm12.button4.PerformClick();			// 次 >>: mode 1
+			Assert.Equal(1, V.iPostIter);
+			Assert.Equal("1", app.frm12.label13.Text);
+			for (int i = 1; i <= V.iNP; i++)
+			{
+				Assert.Equal(V.dVecX[2 * i - 1, 1], V.dUU[i]);
+				Assert.Equal(Math.Sqrt(V.dUU[i] * V.dUU[i] + V.dVV[i] * V.dVV[i]), V.dPN[i], 12);
+			}
+			Assert.Equal(0.08 / V.dUVmax, V.dScale, 0);
+
+			// Four frames a cycle, each saved as a bitmap; Stop once they are there.
+			string dir = Path.Combine(Dir(), "frames");
+			if (Directory.Exists(dir)) Directory.Delete(dir, true);
+			Directory.CreateDirectory(dir);
+			app.frm12.textBox2.Text = "4";
+			app.frm12.checkBox3.Checked = true;
+			app.frm12.textBox4.Text = dir;
+			app.frm12.textBox3.Text = "mode";
+			var timer = new Timer { Interval = 100 };
+			int ticks = 0;
+			timer.Tick += (o, e) => { if (Directory.GetFiles(dir).Length >= 4 || ++ticks > 100) { timer.Stop(); app.frm12.button6.PerformClick(); } };
+			timer.Start();
+			Click(app.frm12, "button5");				// ｽﾀｰﾄ
+			app.frm12.checkBox3.Checked = false;
+			for (int k = 1; k <= 4; k++) Assert.True(File.Exists(Path.Combine(dir, "mode_" + k + ".bmp")), "frame " + k);
+			// Frames 1 and 3 (sin 0, sin pi) show the shape at rest, frame 2 the mode at its peak.
+			Assert.Equal(Mask(Path.Combine(dir, "mode_1.bmp")), Mask(Path.Combine(dir, "mode_3.bmp")));
+			Assert.NotEqual(Mask(Path.Combine(dir, "mode_1.bmp")), Mask(Path.Combine(dir, "mode_2.bmp")));
+			Assert.Equal(V.dVecX[29, 1], V.dUU[15]);	// the mode back after the animation
+			app.frm12.button31.PerformClick();
+		}
+
+		/// <summary>
+		/// Answers the program's next file dialog as a user does: types the path into the file name
+		/// box and presses Open/Save (Mono's managed dialog, found by its field names).
+		/// </summary>
+		static void AnswerFileDialog(FileDialog dlg, string path)
+		{
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var timer = new Timer { Interval = 100 };
+			int ticks = 0;
+			timer.Tick += (s, e) =>
+			{
+				var form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dlg);
+				if (form != null && form.Visible)
+				{
+					timer.Stop();
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dlg)).Text = path;
+					((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dlg)).PerformClick();
+				}
+				else if (++ticks > 100) timer.Stop();
+			};
+			timer.Start();
+		}
+
+		// A click on node i in the model view (the pick modes work there).
+		static void ClickNode(App app, int i)
+		{
+			double w = V.dVScale / V.dZoom;
+			int x = app.mdraw.iWtoMX(V.dXX[i] / w), y = app.mdraw.iWtoMY(1 - V.dYY[i] / w);
+			app.mdraw.MouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+			app.mdraw.MouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+		}
+
+		// The plate pulled suddenly: 100 steps of 1e-6 s, every 10th kept (10 steps).
+		static App Dynamic()
+		{
+			var app = Open(Plate);
+			app.frm1.menuItem27.PerformClick();			// ウィンドウ > 境界条件
+			Tab(app.frm3, 4);
+			app.frm3.textBox10.Text = "100";
+			app.frm3.textBox16.Text = "10";
+			Click(app.frm3, "button15");				// 動解析 > 実行
+			Assert.True(V.bCalcDyn && V.bAFlag && V.iIterSet == 10, app.frm3.label7.Text);
+			return app;
+		}
+
+		[Fact]
+		public void TimeHistoryWindowShowsTheStoredSteps()
+		{
+			var app = Dynamic();
+			app.frm1.menuItem28.PerformClick();
+			app.frm1.menuItem67.PerformClick();		// ツール > 可視化 > 時刻歴プロット
+			app.frm14.button4.PerformClick();			// 最後
+			Assert.Equal(10, V.iPostIter);
+			Assert.Equal("10", app.frm14.label13.Text);
+			Assert.Equal(string.Format("{0:E3}", V.dTimeDyn[10]), app.frm14.label6.Text);
+			Assert.Equal(1e-4, V.dTimeDyn[10], 12);
+			for (int i = 1; i <= V.iNP; i++) Assert.Equal(V.dVecX[2 * i - 1, 10], V.dUU[i]);
+			app.frm14.button2.PerformClick();			// << 前
+			Assert.Equal(9, V.iPostIter);
+			Assert.Equal(V.dVecX[29, 9], V.dUU[15]);
+			app.frm14.button31.PerformClick();
+		}
+
+		[Fact]
+		public void NumericalOutputFileHoldsTheComputedValues()
+		{
+			var app = Dynamic();
+			Tab(app.frm3, 6);							// 出力: u of nodes 15 and 5
+			app.frm3.checkBox6.Checked = true;
+			app.frm3.button21.PerformClick();
+			ClickNode(app, 15);
+			ClickNode(app, 5);
+			Assert.Equal("15 5", app.frm3.label96.Text);
+			Tab(app.frm3, 4);
+			Click(app.frm3, "button19");				// 荷重: the load factor window with the output button
+			string f = Path.Combine(Dir(), "num.txt");
+			File.Delete(f);
+			AnswerFileDialog(Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
+			app.frm15.button2.PerformClick();
+			app.frm15.button31.PerformClick();
+			string[] l = File.ReadAllLines(f);
+			Assert.Equal("Displacement u", l[0]);
+			Assert.Equal(new[] { "Time", "Node[15]", "Node[5]" }, l[1].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+			for (int j = 0; j <= V.iIterSet; j++)
+			{
+				string[] r = l[2 + j].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				Assert.Equal(string.Format("{0:E6}", V.dTimeDyn[j]), r[0]);
+				Assert.Equal(string.Format("{0:E6}", V.dVecX[29, j]), r[1]);
+				Assert.Equal(string.Format("{0:E6}", V.dVecX[9, j]), r[2]);
+			}
+			Assert.Equal("****", l[3 + V.iIterSet]);
+		}
+
+		[Fact]
+		public void HarmonicPlotDrawsTheResponseOfTheNode()
+		{
+			var app = Open(Plate);
+			app.frm1.menuItem27.PerformClick();
+			Tab(app.frm3, 5);
+			app.frm3.textBox17.Text = "2000";			// 0 to 2000 Hz in steps of 100
+			app.frm3.checkBox28.Checked = true;		// ﾌﾟﾛｯﾄ
+			app.frm3.button28.PerformClick();			// 節点指定
+			ClickNode(app, 15);
+			Assert.Equal("15", app.frm3.label108.Text);
+			Click(app.frm3, "button27");				// 調和応答 > 実行
+			Assert.True(V.bCalcHarm && V.iIterSet == 20, app.frm3.label7.Text);
+			Assert.Equal("NODE:15", app.frm3.label110.Text);
+			// Calc.HarmDraw: 20 log10 |u| of the real (red) and imaginary (blue) parts against the
+			// step, the whole range over 0.65 of the height above the axis at 0.80.
+			var bmp = app.frm3.harmbmp;
+			int n = V.iIterSet;
+			double top = 1e-30, bottom = 1e30;
+			for (int j = 0; j <= n; j++)
+				foreach (double a in new[] { Math.Abs(V.dVecX[29, j]), Math.Abs(V.dVecX[30, j]) })
+				{
+					top = Math.Max(top, a);
+					bottom = Math.Min(bottom, a);
+				}
+			bottom = Math.Max(bottom, top * 1e-25);
+			Func<double, int> Y = a => (int)((0.80 - 20 * Math.Log10(Math.Max(a, bottom) / bottom) * 0.65 / (20 * Math.Log10(top / bottom))) * bmp.Height);
+			int checkedPoints = 0;
+			for (int j = 1; j <= n; j++)
+			{
+				int x = (int)((0.095 + 0.81 / n * j) * bmp.Width), yr = Y(Math.Abs(V.dVecX[29, j])), yi = Y(Math.Abs(V.dVecX[30, j]));
+				if (Math.Abs(yr - yi) < 5) continue;
+				bool red = false;
+				for (int dx = -2; dx <= 2; dx++)
+					for (int dy = -2; dy <= 2; dy++)
+						red |= bmp.GetPixel(x + dx, yr + dy).ToArgb() == System.Drawing.Color.Red.ToArgb();
+				Assert.True(red, "step " + j);
+				checkedPoints++;
+			}
+			Assert.True(checkedPoints > n / 2);
+		}
+
+		[Fact]
+		public void ElementTemperatureListShowsTheComputedField()
+		{
+			var app = Open(Bar);
+			Tab(app.frm3, 1);
+			Click(app.frm3, "button3");
+			Tab(app.frm3, 0);
+			Click(app.frm3, "button9");				// →T: the heat result as the elements' T
+			app.frm1.menuItem30.PerformClick();		// 表示 > 要素・節点リスト
+			Click(app.frm7, "radioButton15");			// T
+			Assert.Equal(V.iNE, app.frm7.listBox1.Items.Count);
+			// Element e's samples at (1,1), (2,1), (2,2), (1,2): x = centre -/+ 0.25 / sqrt 3.
+			for (int e = 1; e <= V.iNE; e++)
+			{
+				string[] r = app.frm7.listBox1.Items[e - 1].ToString().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				double xc = 0.5 * ((e - 1) % 4) + 0.25, g = 0.25 / Math.Sqrt(3);
+				Assert.Equal(e.ToString(), r[0]);
+				double[] t = { 50 * (xc - g), 50 * (xc + g), 50 * (xc + g), 50 * (xc - g) };
+				for (int k = 0; k < 4; k++) Assert.Equal(t[k], double.Parse(r[1 + k]), 1);
+			}
+		}
+
+		[Fact]
+		public void ContourColoursSavedAndReadAndTheDisplayReset()
+		{
+			var app = App.Fresh();
+			app.frm1.menuItem29.PerformClick();		// 表示 > 表示設定
+			app.frm6.tabControl1.SelectedIndex = 2;	// コンター
+			var mine = System.Drawing.Color.FromArgb(12, 34, 56);
+			var old3 = V.cContour[3];
+			V.cContour[3] = mine;
+			string f = Path.Combine(Dir(), "contour.txt");
+			File.Delete(f);
+			AnswerFileDialog(app.frm1.saveFileDialog1, f);
+			app.frm6.button41.PerformClick();			// 保存
+			Assert.True(File.Exists(f), app.frm1.statusBarPanel4.Text);
+			var saved = (System.Drawing.Color[])V.cContour.Clone();
+			for (int i = 1; i <= 14; i++) V.cContour[i] = System.Drawing.Color.White;
+			AnswerFileDialog(app.frm1.openFileDialog1, f);
+			app.frm6.button42.PerformClick();			// 読込
+			for (int i = 1; i <= 14; i++) Assert.Equal(saved[i].ToArgb(), V.cContour[i].ToArgb());
+			Assert.Equal(mine.ToArgb(), app.frm6.label50.BackColor.ToArgb());
+
+			// 表示 > 画面表示 > 再描画 reads the display settings; without a settings file it puts
+			// back the defaults (Model.DispReset).
+			V.iContourNum = 7;
+			V.dZoomMargin = 0.3;
+			app.frm1.menuItem66.PerformClick();
+			Assert.Equal(14, V.iContourNum);
+			Assert.Equal(0.1, V.dZoomMargin);
+			Assert.Equal(old3.ToArgb(), V.cContour[3].ToArgb());
+			app.frm6.button31.PerformClick();
+		}
 	}
 }

@@ -828,5 +828,24 @@ namespace PolarFEM
                 pictureBox1.Cursor = pictureBox3.Cursor;
             }
         }
+        /// <summary>
+        /// Starts zone zoom (mode 100): the next box dragged on the picture fills the view
+        /// (MDraw.MFlag100). The current mode and its region and box flags are kept in the Bak
+        /// values, which MDraw.MouseUp puts back after the box or a right click.
+        /// </summary>
+        private void menuItem74_Click(object sender, System.EventArgs e)
+        {
+            if (V.bWorkFlag || V.iMFlag == 100)
+            {
+                return;
+            }
+            V.iMFlagBak = V.iMFlag;
+            V.bRegFlagBak = V.bRegFlag;
+            V.bBoxFlagBak = V.bBoxFlag;
+            V.iMFlag = 100;
+            V.bRegFlag = false;
+            V.bBoxFlag = true;
+            pictureBox1.Cursor = pictureBox3.Cursor;
+        }
     }
 }

@@ -111,6 +111,7 @@ namespace PolarFEM
 		public System.Windows.Forms.MenuItem menuItem66;
 		public System.Windows.Forms.MenuItem menuItem63;
 		public System.Windows.Forms.MenuItem menuItem36;
+		public System.Windows.Forms.MenuItem menuItem74;
 		public System.Windows.Forms.MenuItem menuItem9;
 		public System.Windows.Forms.MenuItem menuItem91;
 		public System.Windows.Forms.MenuItem menuItem73;
@@ -288,6 +289,7 @@ namespace PolarFEM
 			this.menuItem66 = new System.Windows.Forms.MenuItem();
 			this.menuItem63 = new System.Windows.Forms.MenuItem();
 			this.menuItem36 = new System.Windows.Forms.MenuItem();
+			this.menuItem74 = new System.Windows.Forms.MenuItem();
 			this.menuItem9 = new System.Windows.Forms.MenuItem();
 			this.menuItem91 = new System.Windows.Forms.MenuItem();
 			this.menuItem73 = new System.Windows.Forms.MenuItem();
@@ -795,7 +797,8 @@ namespace PolarFEM
 			this.menuItem71.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.menuItem66,
 																							this.menuItem63,
-																							this.menuItem36});
+																							this.menuItem36,
+																							this.menuItem74});
 			this.menuItem71.Index = 14;
 			this.menuItem71.Text = "画面表示";
 			// 
@@ -816,6 +819,12 @@ namespace PolarFEM
 			this.menuItem36.Index = 2;
 			this.menuItem36.Text = "外形表示";
 			this.menuItem36.Click += new System.EventHandler(this.menuItem36_Click);
+			// 
+			// menuItem74
+			// 
+			this.menuItem74.Index = 3;
+			this.menuItem74.Text = "領域ズーム";
+			this.menuItem74.Click += new System.EventHandler(this.menuItem74_Click);
 			// 
 			// menuItem9
 			// 

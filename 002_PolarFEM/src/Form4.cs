@@ -1125,6 +1125,7 @@ namespace PolarFEM {
 			this.textBox9.TabIndex = 8;
 			this.textBox9.Text = "0";
 			this.toolTip1.SetToolTip(this.textBox9, "表示中のステップ（モード）");
+			this.textBox9.TextChanged += new System.EventHandler(this.textBox9_TextChanged);
 			// 
 			// button4
 			// 
@@ -1400,6 +1401,11 @@ namespace PolarFEM {
 			}
 			V.bDeform = checkBox6.Checked;
 			Redraw();
+		}
+
+		// 表示中のステップ (Form12 も前後・最初・最後で書く) を固有モード窓の NO (frm12.label13) に示す
+		private void textBox9_TextChanged(object sender, System.EventArgs e) {
+			frm12.label13.Text = textBox9.Text;
 		}
 
 		// 数値の入力（Form12 が textBox1 に書く倍率もここで V.dScale になる）

@@ -38,6 +38,8 @@ namespace PolarFEM {
 		public System.Windows.Forms.Button button36;
 		public System.Windows.Forms.Button button39;
 		public System.Windows.Forms.Button button40;
+		public System.Windows.Forms.Button button41;
+		public System.Windows.Forms.Button button42;
 		public System.Windows.Forms.CheckBox checkBox1;
 		public System.Windows.Forms.CheckBox checkBox2;
 		public System.Windows.Forms.CheckBox checkBox3;
@@ -431,6 +433,8 @@ namespace PolarFEM {
 			this.label66 = new System.Windows.Forms.Label();
 			this.button39 = new System.Windows.Forms.Button();
 			this.button40 = new System.Windows.Forms.Button();
+			this.button41 = new System.Windows.Forms.Button();
+			this.button42 = new System.Windows.Forms.Button();
 			this.label75 = new System.Windows.Forms.Label();
 			this.textBox2 = new System.Windows.Forms.TextBox();
 			this.checkBox43 = new System.Windows.Forms.CheckBox();
@@ -689,6 +693,8 @@ namespace PolarFEM {
 			this.tabPage3.Controls.Add(this.label66);
 			this.tabPage3.Controls.Add(this.button39);
 			this.tabPage3.Controls.Add(this.button40);
+			this.tabPage3.Controls.Add(this.button41);
+			this.tabPage3.Controls.Add(this.button42);
 			this.tabPage3.Controls.Add(this.label75);
 			this.tabPage3.Controls.Add(this.textBox2);
 			this.tabPage3.Controls.Add(this.checkBox43);
@@ -2599,6 +2605,30 @@ namespace PolarFEM {
 			this.button40.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
 			this.button40.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
 			// 
+			// button41
+			// 
+			this.button41.Location = new System.Drawing.Point(128, 270);
+			this.button41.Name = "button41";
+			this.button41.Size = new System.Drawing.Size(56, 24);
+			this.button41.TabIndex = 34;
+			this.button41.Text = "保存";
+			this.toolTip1.SetToolTip(this.button41, "コンター色の設定をファイルに保存 (Model.bSaveContour)");
+			this.button41.Click += new System.EventHandler(this.button41_Click);
+			this.button41.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
+			this.button41.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
+			// 
+			// button42
+			// 
+			this.button42.Location = new System.Drawing.Point(192, 270);
+			this.button42.Name = "button42";
+			this.button42.Size = new System.Drawing.Size(56, 24);
+			this.button42.TabIndex = 35;
+			this.button42.Text = "読込";
+			this.toolTip1.SetToolTip(this.button42, "コンター色の設定をファイルから読込 (Model.bReadContour)");
+			this.button42.Click += new System.EventHandler(this.button42_Click);
+			this.button42.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
+			this.button42.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
+			// 
 			// label75
 			// 
 			this.label75.Location = new System.Drawing.Point(128, 48);
@@ -4312,6 +4342,57 @@ namespace PolarFEM {
 			button36.BackColor = V.MSColor[10];
 			V.bBoxFlag = false;
 			V.bRegFlag = false;
+		}
+
+		//.....コンター色の保存..... (bSaveContour が閉じる)
+		private void button41_Click(object sender, System.EventArgs e) {
+			frm1.saveFileDialog1.Title = "コンター色設定の保存";
+			frm1.saveFileDialog1.Filter = "ｺﾝﾀｰ色設定ﾌｧｲﾙ(*.txt)|*.txt|すべてのﾌｧｲﾙ(*.*)|*.*";
+			frm1.saveFileDialog1.FilterIndex = 1;
+			frm1.saveFileDialog1.DefaultExt = "txt";
+			frm1.saveFileDialog1.FileName = "";
+			V.bFileInput = true;
+			model.ShowPanel(false, 1);
+			if (frm1.saveFileDialog1.ShowDialog() == DialogResult.OK & frm1.saveFileDialog1.FileName != "") {
+				int fn = Microsoft.VisualBasic.FileSystem.FreeFile();
+				frm1.statusBarPanel4.Text = "コンター色の設定の保存に失敗しました．";
+				try {
+					Microsoft.VisualBasic.FileSystem.FileOpen(fn, frm1.saveFileDialog1.FileName, Microsoft.VisualBasic.OpenMode.Output, Microsoft.VisualBasic.OpenAccess.Default, Microsoft.VisualBasic.OpenShare.Default, -1);
+					if (!model.bSaveContour(fn, ref V.cContour)) {
+						frm1.statusBarPanel4.Text = "コンター色の設定をファイル" + frm1.saveFileDialog1.FileName + "に保存しました．";
+					}
+				} catch {
+				}
+				model.WriteLog();
+			}
+			V.bFileInput = false;
+			model.ShowPanel(true, 1);
+		}
+
+		//.....コンター色の読込.....
+		private void button42_Click(object sender, System.EventArgs e) {
+			frm1.openFileDialog1.Title = "コンター色設定の読込";
+			frm1.openFileDialog1.Filter = "ｺﾝﾀｰ色設定ﾌｧｲﾙ(*.txt)|*.txt|すべてのﾌｧｲﾙ(*.*)|*.*";
+			frm1.openFileDialog1.FilterIndex = 1;
+			frm1.openFileDialog1.FileName = "";
+			V.bFileInput = true;
+			model.ShowPanel(false, 1);
+			if (frm1.openFileDialog1.ShowDialog() == DialogResult.OK & frm1.openFileDialog1.FileName != "") {
+				int fn = Microsoft.VisualBasic.FileSystem.FreeFile();
+				frm1.statusBarPanel4.Text = "コンター色の設定の読込に失敗しました．";
+				try {
+					Microsoft.VisualBasic.FileSystem.FileOpen(fn, frm1.openFileDialog1.FileName, Microsoft.VisualBasic.OpenMode.Input, Microsoft.VisualBasic.OpenAccess.Default, Microsoft.VisualBasic.OpenShare.Default, -1);
+					if (!model.bReadContour(fn, ref V.cContour)) {
+						frm1.statusBarPanel4.Text = "ファイル" + frm1.openFileDialog1.FileName + "からコンター色の設定を読み込みました．";
+						mdraw.RefreshDraw();
+					}
+				} catch {
+				}
+				Microsoft.VisualBasic.FileSystem.FileClose(fn);
+				model.WriteLog();
+			}
+			V.bFileInput = false;
+			model.ShowPanel(true, 1);
 		}
 
 		//.....終了.....

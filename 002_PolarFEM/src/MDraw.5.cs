@@ -528,11 +528,18 @@ namespace PolarFEM
             else if (V.iNNodeSet == 0)
             {
                 frm3.button21.BackColor = V.MSColor[10];
+                V.iNNodeOut = 0;
+                frm3.label96.Text = "";
                 return;
             }
             else if (V.iNNodeSet > 0)
             {
                 frm3.button21.BackColor = V.MSColor[11];
+                // The picked nodes are the output list of Calc.bNumDataOut; ModeReset gives
+                // iNodeSet a new array, so this one stays as the list.
+                V.iNodeOut = V.iNodeSet;
+                V.iNNodeOut = V.iNNodeSet;
+                frm3.label96.Text = string.Join(" ", Array.ConvertAll(V.iNodeSet, n => n.ToString()), 1, V.iNNodeSet);
             }
         }
         #endregion
@@ -554,11 +561,16 @@ namespace PolarFEM
             else if (V.iNElemSet == 0)
             {
                 frm3.button23.BackColor = V.MSColor[10];
+                V.iNElemOut = 0;
+                frm3.label97.Text = "";
                 return;
             }
             else if (V.iNElemSet > 0)
             {
                 frm3.button23.BackColor = V.MSColor[11];
+                V.iElemOut = V.iElemSet;
+                V.iNElemOut = V.iNElemSet;
+                frm3.label97.Text = string.Join(" ", Array.ConvertAll(V.iElemSet, n => n.ToString()), 1, V.iNElemSet);
             }
         }
         #endregion

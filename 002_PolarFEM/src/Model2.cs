@@ -1049,7 +1049,9 @@ namespace PolarFEM
                         }
                     }
 
-                    s1 = iges_data.Split(splitc);
+                    // The end point's y is the arc's last parameter, so it is followed by the record
+                    // delimiter ";" when no further fields come after it.
+                    s1 = iges_data.Split(splitc, ';');
                     VX = double.Parse(s1[2]);
                     VY = double.Parse(s1[3]);
                     VX2 = double.Parse(s1[4]);
