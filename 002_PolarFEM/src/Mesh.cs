@@ -85,19 +85,23 @@ namespace PolarFEM
 		}
 
 		/// <summary>
-		/// Refills the outer boundary list, which also clears its selection.
+		/// Refills the outer boundary list, which also clears its selection, and shows the node count
+		/// (the file reading calls it "Node数の表示").
 		/// </summary>
 		public void List1Fresh()
 		{
 			FillList(frm2.listBox1, V.iNEX, V.iIBEX, V.iIBNE, V.bIBNE);
+			frm2.label9.Text = V.iNP.ToString();
 		}
 
 		/// <summary>
-		/// Refills the inner boundary list, which also clears its selection.
+		/// Refills the inner boundary list, which also clears its selection, and shows the element
+		/// count (the file reading calls it "Element数表示").
 		/// </summary>
 		public void List2Fresh()
 		{
 			FillList(frm2.listBox2, V.iNIN, V.iIBIN, V.iIBNI, V.bIBNI);
+			frm2.label8.Text = V.iNE.ToString();
 		}
 
 		private static int AddBoundary(ref int n, ref int nmax, ref int[] count, ref int[,] curve, ref bool[,] arc)

@@ -63,7 +63,7 @@ namespace PolarFEM
             // backup entry.
             BackUPSave("節点ｽﾑｰｼﾞﾝｸﾞ");
 
-            if (bSmooOutline)
+            if (!bSmooOutline)
             {
                 mdraw.Outline();
             }
@@ -88,7 +88,7 @@ namespace PolarFEM
                 NPN[j] = 0;
                 // An element edge k with bInEdge false is an outline edge. Its two corners, and
                 // its midside node for second order, are marked in bSOL so they are never moved.
-                if (bSmooOutline)
+                if (!bSmooOutline)
                 {
                     for (i = 1; i <= iNE; i++)
                     {
@@ -177,9 +177,9 @@ namespace PolarFEM
                     i = iNodeSet[j];
                     if (NPN[j] != 0)
                     {
-                        // Outline nodes are held only when outline smoothing is on. Otherwise bSOL
-                        // is all false and every node in the set may move.
-                        if (!bSmooOutline || !bSOL[i])
+                        // Outline nodes are held unless outline smoothing (hidden checkBox5 外周も対象)
+                        // is on; then bSOL is all false and every node in the set may move.
+                        if (bSmooOutline || !bSOL[i])
                         {
                             x = 0d;
                             y = 0d;
