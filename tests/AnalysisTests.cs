@@ -304,11 +304,11 @@ namespace Tests
 			ThermalMaterial(app, 1e8, 1e8);
 			NodeTemp(app, -1, -1, 1, H + 1, 0);
 			NodeTemp(app, L - 1, -1, L + 1, H + 1, 100);
-			var timer = new Timer { Interval = 1 };
-			timer.Tick += (s, e) => { if (V.bTempFlag) Click(app.frm3, "button4"); };
-			timer.Start();
+			// Stop pressed when the run lights its "matrix ready" lamp (label23), before the solve.
+			EventHandler stop = (s, e) => { if (V.bTempFlag && app.frm3.label23.BackColor == System.Drawing.Color.Blue) Click(app.frm3, "button4"); };
+			app.frm3.label23.BackColorChanged += stop;
 			Run(app, "button3");
-			timer.Stop();
+			app.frm3.label23.BackColorChanged -= stop;
 			Assert.Equal("計算中止", app.frm3.label7.Text);
 			Assert.Equal(V.iNE + 1, V.dEFX.GetLength(2));
 			V.bCalcT0 = true;
