@@ -53,6 +53,27 @@ namespace Tests
 			return app;
 		}
 
+		/// <summary>
+		/// Answers the next showing of a file dialog as a user does: the file name typed, then
+		/// Open/Save, posted to the dialog's own modal loop as soon as it shows (Mono's managed
+		/// dialog, reached by its field names).
+		/// </summary>
+		public static void AnswerFileDialog(System.Windows.Forms.FileDialog dlg, string path)
+		{
+			const System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			var form = (System.Windows.Forms.Form)typeof(System.Windows.Forms.CommonDialog).GetField("form", bf).GetValue(dlg);
+			var name = (System.Windows.Forms.ComboBox)typeof(System.Windows.Forms.FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg);
+			var ok = (System.Windows.Forms.Button)typeof(System.Windows.Forms.FileDialog).GetField("openSaveButton", bf).GetValue(dlg);
+			System.EventHandler shown = null;
+			shown = (s, e) =>
+			{
+				if (!form.Visible) return;
+				form.VisibleChanged -= shown;
+				form.BeginInvoke((System.Action)(() => { name.Text = path; ok.PerformClick(); }));
+			};
+			form.VisibleChanged += shown;
+		}
+
 		public App()
 		{
 			frm1 = new Form1();

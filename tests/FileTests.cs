@@ -43,30 +43,6 @@ namespace Tests
 			V.bDirtFlag = true;
 		}
 
-		/// <summary>
-		/// Answers the program's next file dialog as a user does: types the path into the file name
-		/// box and presses Open/Save (Mono's managed dialog, found by its field names). Gives up
-		/// after ten seconds without a dialog.
-		/// </summary>
-		static void AnswerFileDialog(FileDialog dlg, string path)
-		{
-			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-			var timer = new Timer { Interval = 100 };
-			int ticks = 0;
-			timer.Tick += (s, e) =>
-			{
-				var form = (Form)typeof(FileDialog).GetField("form", flags).GetValue(dlg);
-				if (form != null && form.Visible)
-				{
-					timer.Stop();
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dlg)).Text = path;
-					((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dlg)).PerformClick();
-				}
-				else if (++ticks > 100) timer.Stop();
-			};
-			timer.Start();
-		}
-
 		/// <summary>An older model file as bReadOldModel reads it (versions 3.11 to 3.47); the first three characters give the version.</summary>
 		static string OldModel(string version)
 		{
@@ -105,7 +81,7 @@ namespace Tests
 			app.frm3.textBox4.Text = "1.234E+005";
 			app.frm3.checkBox1.Checked = true;
 			// File > Save As: the file becomes the one Save overwrites and the first recent file
-			AnswerFileDialog(app.frm1.saveFileDialog1, path);
+			App.AnswerFileDialog(app.frm1.saveFileDialog1, path);
 			app.frm1.menuItem6.PerformClick();
 			Assert.Equal("ファイル" + path + "にモデルを保存しました．", app.frm1.statusBarPanel4.Text);
 			Assert.False(V.bDirtFlag);
@@ -121,7 +97,7 @@ namespace Tests
 			Assert.Equal("", V.strOWFile);
 			Assert.Equal("PolarFEM", app.frm1.Text);
 
-			AnswerFileDialog(app.frm1.openFileDialog1, path);
+			App.AnswerFileDialog(app.frm1.openFileDialog1, path);
 			app.frm1.menuItem3.PerformClick();
 			Assert.Equal("ファイル" + path + "からモデルを読み込みました．", app.frm1.statusBarPanel4.Text);
 			Assert.Equal(4, V.iNP);
@@ -178,7 +154,7 @@ namespace Tests
 			V.iCalcNE1 = V.iNE; V.iCalcNP1 = V.iNP; V.bAFlag = true;
 			V.strCalcDate = "2024/01/02 03:04:05";
 			File.Delete(path);
-			AnswerFileDialog(app.frm1.saveFileDialog1, path);
+			App.AnswerFileDialog(app.frm1.saveFileDialog1, path);
 			app.frm1.menuItem21.PerformClick();
 			Assert.Equal("ファイル" + path + "に計算結果を保存しました．", app.frm1.statusBarPanel4.Text);
 			Assert.Equal("", V.strOWFile);
@@ -209,7 +185,7 @@ namespace Tests
 			app.frm1.menuItem5.PerformClick();
 
 			// the open model keeps its nodes; the file's come after them
-			AnswerFileDialog(app.frm1.openFileDialog1, path);
+			App.AnswerFileDialog(app.frm1.openFileDialog1, path);
 			app.frm1.menuItem58.PerformClick();
 			Assert.Equal("ファイル" + path + "からモデルをインポートしました．", app.frm1.statusBarPanel4.Text);
 			Assert.Equal(8, V.iNP);

@@ -29,26 +29,8 @@ namespace Tests
 		// A menu item or button whose file dialog is answered with path.
 		static void Run(FileDialog dlg, string path, Action click)
 		{
-			Answer(dlg, path);
+			App.AnswerFileDialog(dlg, path);
 			click();
-		}
-
-		// Answers the next showing of dlg as a user would: the file name typed, then Save/Open
-		// (posted to the dialog's own modal loop as soon as it shows).
-		static void Answer(FileDialog dlg, string path)
-		{
-			const BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
-			var form = (Form)typeof(CommonDialog).GetField("form", bf).GetValue(dlg);
-			var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg);
-			var ok = (Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg);
-			EventHandler shown = null;
-			shown = (s, e) =>
-			{
-				if (!form.Visible) return;
-				form.VisibleChanged -= shown;
-				form.BeginInvoke((Action)(() => { name.Text = path; ok.PerformClick(); }));
-			};
-			form.VisibleChanged += shown;
 		}
 
 		// Nodes (0,0) (10,0) (20,0) (0,5) (10,5) (20,5.5), a quadrilateral and two triangles, read

@@ -261,29 +261,6 @@ namespace Tests
 			app.frm12.button31.PerformClick();
 		}
 
-		/// <summary>
-		/// Answers the program's next file dialog as a user does: types the path into the file name
-		/// box and presses Open/Save (Mono's managed dialog, found by its field names).
-		/// </summary>
-		static void AnswerFileDialog(FileDialog dlg, string path)
-		{
-			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-			var timer = new Timer { Interval = 100 };
-			int ticks = 0;
-			timer.Tick += (s, e) =>
-			{
-				var form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dlg);
-				if (form != null && form.Visible)
-				{
-					timer.Stop();
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dlg)).Text = path;
-					((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dlg)).PerformClick();
-				}
-				else if (++ticks > 100) timer.Stop();
-			};
-			timer.Start();
-		}
-
 		// A click on node i in the model view (the pick modes work there).
 		static void ClickNode(App app, int i)
 		{
@@ -338,7 +315,7 @@ namespace Tests
 			Click(app.frm3, "button19");				// 荷重: the load factor window with the output button
 			string f = Path.Combine(Dir(), "num.txt");
 			File.Delete(f);
-			AnswerFileDialog(Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
+			App.AnswerFileDialog(Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
 			app.frm15.button2.PerformClick();
 			app.frm15.button31.PerformClick();
 			string[] l = File.ReadAllLines(f);
@@ -429,12 +406,12 @@ namespace Tests
 			V.cContour[3] = mine;
 			string f = Path.Combine(Dir(), "contour.txt");
 			File.Delete(f);
-			AnswerFileDialog(app.frm1.saveFileDialog1, f);
+			App.AnswerFileDialog(app.frm1.saveFileDialog1, f);
 			app.frm6.button41.PerformClick();			// 保存
 			Assert.True(File.Exists(f), app.frm1.statusBarPanel4.Text);
 			var saved = (System.Drawing.Color[])V.cContour.Clone();
 			for (int i = 1; i <= 14; i++) V.cContour[i] = System.Drawing.Color.White;
-			AnswerFileDialog(app.frm1.openFileDialog1, f);
+			App.AnswerFileDialog(app.frm1.openFileDialog1, f);
 			app.frm6.button42.PerformClick();			// 読込
 			for (int i = 1; i <= 14; i++) Assert.Equal(saved[i].ToArgb(), V.cContour[i].ToArgb());
 			Assert.Equal(mine.ToArgb(), app.frm6.label50.BackColor.ToArgb());
