@@ -572,7 +572,7 @@ namespace PolarFEM {
 			this.radioButton1.Size = new System.Drawing.Size(208, 18);
 			this.radioButton1.TabIndex = 0;
 			this.radioButton1.Text = "中心・半径・角度";
-			this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+			this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButtonArc_CheckedChanged);
 			// 
 			// radioButton2
 			// 
@@ -581,7 +581,7 @@ namespace PolarFEM {
 			this.radioButton2.Size = new System.Drawing.Size(208, 18);
 			this.radioButton2.TabIndex = 1;
 			this.radioButton2.Text = "中心・始点・中心角";
-			this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButtonArc_CheckedChanged);
 			// 
 			// radioButton3
 			// 
@@ -590,7 +590,7 @@ namespace PolarFEM {
 			this.radioButton3.Size = new System.Drawing.Size(208, 18);
 			this.radioButton3.TabIndex = 2;
 			this.radioButton3.Text = "中心・始点・終点";
-			this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
+			this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButtonArc_CheckedChanged);
 			// 
 			// radioButton4
 			// 
@@ -599,7 +599,7 @@ namespace PolarFEM {
 			this.radioButton4.Size = new System.Drawing.Size(208, 18);
 			this.radioButton4.TabIndex = 3;
 			this.radioButton4.Text = "3点を通る円弧";
-			this.radioButton4.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
+			this.radioButton4.CheckedChanged += new System.EventHandler(this.radioButtonArc_CheckedChanged);
 			// 
 			// radioButton5
 			// 
@@ -608,7 +608,7 @@ namespace PolarFEM {
 			this.radioButton5.Size = new System.Drawing.Size(208, 18);
 			this.radioButton5.TabIndex = 4;
 			this.radioButton5.Text = "2直線のフィレット";
-			this.radioButton5.CheckedChanged += new System.EventHandler(this.radioButton5_CheckedChanged);
+			this.radioButton5.CheckedChanged += new System.EventHandler(this.radioButtonArc_CheckedChanged);
 			// 
 			// label32
 			// 
@@ -1982,65 +1982,17 @@ namespace PolarFEM {
 			}
 		}
 
-		// 円弧の種類 1 : 中心・半径・角度
-		private void radioButton1_CheckedChanged(object sender, System.EventArgs e) {
+		// 円弧の種類 1 : 中心・半径・角度, 2 : 中心・始点・中心角, 3 : 中心・始点・終点,
+		// 4 : 3点を通る円弧, 5 : 2直線のフィレット
+		private void radioButtonArc_CheckedChanged(object sender, System.EventArgs e) {
 			// V.iArcType picks which points and values ArcApply and the MDraw modes 60 to 67
 			// use; the label under the buttons names them.
-			if (radioButton1.Checked) {
-				V.iArcType = 1;
-				label32.Visible = true;
-				label28.Visible = false;
-				label29.Visible = false;
-				label30.Visible = false;
-				label47.Visible = false;
-			}
-		}
-
-		// 円弧の種類 2 : 中心・始点・中心角
-		private void radioButton2_CheckedChanged(object sender, System.EventArgs e) {
-			if (radioButton2.Checked) {
-				V.iArcType = 2;
-				label32.Visible = false;
-				label28.Visible = true;
-				label29.Visible = false;
-				label30.Visible = false;
-				label47.Visible = false;
-			}
-		}
-
-		// 円弧の種類 3 : 中心・始点・終点
-		private void radioButton3_CheckedChanged(object sender, System.EventArgs e) {
-			if (radioButton3.Checked) {
-				V.iArcType = 3;
-				label32.Visible = false;
-				label28.Visible = false;
-				label29.Visible = true;
-				label30.Visible = false;
-				label47.Visible = false;
-			}
-		}
-
-		// 円弧の種類 4 : 3点を通る円弧
-		private void radioButton4_CheckedChanged(object sender, System.EventArgs e) {
-			if (radioButton4.Checked) {
-				V.iArcType = 4;
-				label32.Visible = false;
-				label28.Visible = false;
-				label29.Visible = false;
-				label30.Visible = true;
-				label47.Visible = false;
-			}
-		}
-
-		// 円弧の種類 5 : 2直線のフィレット
-		private void radioButton5_CheckedChanged(object sender, System.EventArgs e) {
-			if (radioButton5.Checked) {
-				V.iArcType = 5;
-				label32.Visible = false;
-				label28.Visible = false;
-				label29.Visible = false;
-				label30.Visible = false;
-				label47.Visible = true;
+			if (!((RadioButton)sender).Checked) return;
+			RadioButton[] type = { radioButton1, radioButton2, radioButton3, radioButton4, radioButton5 };
+			Label[] hint = { label32, label28, label29, label30, label47 };
+			for (int i = 0; i < type.Length; i++) {
+				if (type[i].Checked) V.iArcType = i + 1;
+				hint[i].Visible = type[i].Checked;
 			}
 		}
 

@@ -4174,6 +4174,21 @@ namespace PolarFEM {
 			}
 		}
 
+		/// <summary>
+		/// Writes a text box's number to its V value. frm6Refresh and the file readers write these
+		/// boxes as float text, so V keeps its full value unless the shown value really changed;
+		/// text that does not parse yet (empty, "-") leaves V unchanged.
+		/// </summary>
+		static void ReadDouble(TextBox box, ref double value) {
+			try {
+				double d = double.Parse(box.Text);
+				if ((float)value != (float)d) {
+					value = d;
+				}
+			} catch {
+			}
+		}
+
 		// コンター段階数
 		private void textBox2_TextChanged(object sender, System.EventArgs e) {
 			try {
@@ -4192,37 +4207,17 @@ namespace PolarFEM {
 
 		// 数値の大きさ
 		private void textBox4_TextChanged(object sender, System.EventArgs e) {
-			try {
-				// frm6Refresh and the file readers write these boxes as float text, so V keeps
-				// its full value unless the shown value really changed.
-				double d = double.Parse(textBox4.Text);
-				if ((float)V.dNumSize != (float)d) {
-					V.dNumSize = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox4, ref V.dNumSize);
 		}
 
 		// 数値のオフセット
 		private void textBox5_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox5.Text);
-				if ((float)V.dNumOffset != (float)d) {
-					V.dNumOffset = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox5, ref V.dNumOffset);
 		}
 
 		// 線の太さ
 		private void textBox6_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox6.Text);
-				if ((float)V.dLineSize != (float)d) {
-					V.dLineSize = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox6, ref V.dLineSize);
 		}
 
 		// グリッド分割数
@@ -4235,46 +4230,22 @@ namespace PolarFEM {
 
 		// ズームの余白
 		private void textBox8_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox8.Text);
-				if ((float)V.dZoomMargin != (float)d) {
-					V.dZoomMargin = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox8, ref V.dZoomMargin);
 		}
 
 		// スケール
 		private void textBox9_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox9.Text);
-				if ((float)V.dVScale != (float)d) {
-					V.dVScale = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox9, ref V.dVScale);
 		}
 
 		// 移動量
 		private void textBox10_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox10.Text);
-				if ((float)V.ddTran != (float)d) {
-					V.ddTran = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox10, ref V.ddTran);
 		}
 
 		// 拡大縮小量
 		private void textBox11_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox11.Text);
-				if ((float)V.ddZoom != (float)d) {
-					V.ddZoom = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox11, ref V.ddZoom);
 		}
 
 		// タイトル1
@@ -4297,24 +4268,12 @@ namespace PolarFEM {
 
 		// グリッド原点x
 		private void textBox15_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox15.Text);
-				if ((float)V.dGridShiftX != (float)d) {
-					V.dGridShiftX = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox15, ref V.dGridShiftX);
 		}
 
 		// グリッド原点y
 		private void textBox16_TextChanged(object sender, System.EventArgs e) {
-			try {
-				double d = double.Parse(textBox16.Text);
-				if ((float)V.dGridShiftY != (float)d) {
-					V.dGridShiftY = d;
-				}
-			} catch {
-			}
+			ReadDouble(textBox16, ref V.dGridShiftY);
 		}
 
 		// グリッドの刻み
