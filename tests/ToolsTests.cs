@@ -179,36 +179,54 @@ namespace Tests
 			V.bVWout = false;
 		}
 
+		// Until no batch slot is running (Aqua), at most a minute.
+		static void WaitBatch(App app)
+		{
+			for (int i = 0; i < 600 && (app.frm17.label13.ForeColor == Color.Aqua || app.frm17.label15.ForeColor == Color.Aqua); i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(100);
+			}
+		}
+
 		[Fact]
-		public void BatchRunWritesTheCaseOutFileAndKeepsTheModelInHand()
+		public void BatchRunsTwoSavedModelsBesideTheModelInHand()
 		{
 			string dir = TempDir();
-			string bar = Bar(dir, "case1");
+			string case1 = Bar(dir, "case1");
+			string case2 = Path.Combine(dir, "case2.mdl");
+			File.WriteAllText(case2, File.ReadAllText(case1).Replace("3,5,0\r\n6,5,0", "3,10,0\r\n6,10,0"));
 			App app = Open(Bar(dir, "inhand"));
 			V.dXX[6] = 2.5;   // an unsaved change to the model in hand
 			V.bDirtFlag = true;
 			string title = app.frm1.Text;
 
 			app.frm1.menuItem75.PerformClick();
-			app.frm17.label7.Text = bar;
 			app.frm17.radioButton1.Checked = true;
+			app.frm17.label7.Text = case1;
+			app.frm17.button1.PerformClick();
+			app.frm17.label7.Text = case2;
 			app.frm17.button1.PerformClick();
 
-			string outFile = Path.Combine(dir, "case1.out");
-			Assert.True(File.Exists(outFile));
-			Assert.Equal("case1", app.frm17.label9.Text);
-			Assert.Equal(Color.Yellow, app.frm17.label13.ForeColor);
-			Assert.Equal(bar, app.frm17.label7.Text);
-
+			// Both run at once, in their own processes, while the model in hand stays as it was.
+			Assert.Equal(Color.Aqua, app.frm17.label13.ForeColor);
+			Assert.Equal(Color.Aqua, app.frm17.label15.ForeColor);
+			Assert.Equal("case2", app.frm17.label10.Text);
 			Assert.Equal(2.5, V.dXX[6]);
 			Assert.True(V.bDirtFlag);
 			Assert.Equal(title, app.frm1.Text);
-			Assert.False(V.bWorkFlag);
 
+			WaitBatch(app);
+			Assert.Equal(Color.Yellow, app.frm17.label13.ForeColor);
+			Assert.Equal(Color.Yellow, app.frm17.label15.ForeColor);
+			Assert.Equal(2.5, V.dXX[6]);
 			V.bDirtFlag = false;
-			app.model.DropReadModel(outFile);
+			app.model.DropReadModel(Path.Combine(dir, "case1.out"));
 			Assert.True(V.bAFlag);
 			Assert.Equal(0.02, MaxUx(), 6);
+			app.model.DropReadModel(Path.Combine(dir, "case2.out"));
+			Assert.True(V.bAFlag);
+			Assert.Equal(0.04, MaxUx(), 6);
 		}
 
 		[Fact]
@@ -222,6 +240,7 @@ namespace Tests
 			app.frm17.label7.Text = bar;
 			app.frm17.radioButton1.Checked = true;
 			app.frm17.button1.PerformClick();
+			WaitBatch(app);
 
 			Assert.False(File.Exists(Path.Combine(dir, "nomat.out")));
 			Assert.Equal(Color.Red, app.frm17.label13.ForeColor);

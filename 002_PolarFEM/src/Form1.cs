@@ -99,6 +99,8 @@ namespace PolarFEM
 			// Element 0 is the program path. A length of 1 therefore means a plain start with no
 			// file and no restart marker.
 			cararg = Environment.GetCommandLineArgs();
+			// バッチ計算(Form17)で起動された: "$batch", 計算の種類, モデルファイル
+			bool cbatch = Array.IndexOf(cararg, "$batch") == 1;
 
 			//===========================================================================
 			//過去のログﾌｧｲﾙを削除(PolarFEM起動毎ﾛｸﾞﾌｧｲﾙは残さない仕様)
@@ -187,7 +189,7 @@ namespace PolarFEM
 			//===========================================================================
 			//ﾛｸﾞﾌｧｲﾙの生成/書込
 			//===========================================================================
-			if (!V.bRebootO)
+			if (!V.bRebootO & !cbatch)
 			{
 				// Old $CLOG files are removed only on a plain start. On a restart they are kept,
 				// because the else branch appends to the log named in PolarMFS.txt. The deletion
@@ -256,7 +258,7 @@ namespace PolarFEM
 				{
 				}
 			}
-			else
+			else if (!cbatch)
 			{
 				// If the restart file could not be read, cstr3 is still empty here. The path then
 				// points at the folder itself, the Append open fails, and the catch leaves the log
@@ -523,6 +525,14 @@ namespace PolarFEM
 			for (i = 1; i <= 9; i++)
 			{
 				V.bTopPanel[i] = true;
+			}
+
+			//===========================================================================
+			//バッチ計算は計算して終了（ウィンドウ,設定ファイル,ログはそのまま）
+			//===========================================================================
+			if (cbatch)
+			{
+				Environment.Exit(frm17.RunBatch(cararg[3], int.Parse(cararg[2])));
 			}
 
 			//===========================================================================

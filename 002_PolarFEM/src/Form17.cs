@@ -14,9 +14,9 @@ namespace PolarFEM
 
 	/// <summary>
 	/// Tools menu, batch calculation (Form1 menuItem75, toolbar button 42). A saved model file
-	/// (label7, .mdl or .out) is read, calculated through calc as the calculation panel's run
-	/// buttons do, and the results are written to [case].out beside the model; the model being
-	/// edited is put back afterwards. label9 to label12 show the case names and label13,
+	/// (label7, .mdl or .out) is read by another PolarFEM, calculated through calc as the
+	/// calculation panel's run buttons do, and the results are written to [case].out beside the
+	/// model; the model being edited is not touched. label9 to label12 show the case names and label13,
 	/// label15, label16, label17 their state, Aqua while the run is going. radioButton1 to
 	/// radioButton3 choose the calculation (deformation, the physics of V.iYougo, piezo coupled).
 	/// </summary>
@@ -452,12 +452,11 @@ namespace PolarFEM
 
 
 		/// <summary>
-		/// Runs the batch calculation of the named model in the first free slot: the model in
-		/// hand is kept in a temporary file, the named model (.mdl or .out) is read, the chosen
-		/// calculation (1 deformation, 2 the physics of V.iYougo, 3 piezo coupled) runs as on the
-		/// calculation panel, a normal end writes [case].out beside the model, and the model in
-		/// hand is read back. The files are read with V.bRebootO set, as on a restart, so the
-		/// title, the file names and the used-file list stay those of the model in hand.
+		/// Starts the batch calculation of the named model in the first free slot: another
+		/// PolarFEM is started with "$batch", the calculation (1 deformation, 2 the physics of
+		/// V.iYougo, 3 piezo coupled) and the model file (.mdl or .out); its Form1_Load calls
+		/// RunBatch, shows no window and ends. The slot shows the case name in Aqua while that
+		/// process runs and 終了 or ｴﾗｰ by its exit code; the model in hand is not touched.
 		/// </summary>
 		private void button1_Click(object sender, System.EventArgs e)
 		{
@@ -470,7 +469,6 @@ namespace PolarFEM
 				frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算を中止しました．ﾓﾃﾞﾙﾃﾞｰﾀを指定する必要があります．";
 				return;
 			}
-			Label[] name = { label9, label10, label11, label12 };
 			Label[] state = { label13, label15, label16, label17 };
 			int slot = -1;
 			for (int i = 0; i < 4; i++)
@@ -504,55 +502,81 @@ namespace PolarFEM
 				return;
 			}
 			string caseName = System.IO.Path.GetFileNameWithoutExtension(file);
-			string outFile = System.IO.Path.ChangeExtension(file, ".out");
+			Label[] name = { label9, label10, label11, label12 };
 			name[slot].Text = caseName;
 			state[slot].Text = "計算中";
 			state[slot].ForeColor = Color.Aqua;
 			frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")を開始しました．";
 			model.WriteLog();
-			Application.DoEvents();
 
-			V.bWorkFlag = true;
-			// 作業中のモデルを一時ファイルに保存（ファイル名・タイトル・未保存の印は読み戻し後に戻す）
-			string keepOW = V.strOWFile;
-			string keepL = V.strLFile;
-			string keepText = frm1.Text;
-			bool keepDirt = V.bDirtFlag;
-			string keepInfo1 = V.strCalcInfo1;
-			string keepInfo2 = V.strCalcInfo2;
-			bool keepResults = V.bAFlag;
-			string keepFile = System.IO.Path.GetTempFileName();
-			int fn = FileSystem.FreeFile();
-			bool err;
+			// 計算は別のPolarFEMで行う（再起動の"$delete"と同じくコマンドライン引数で指定）
+			System.Diagnostics.Process batch = new System.Diagnostics.Process();
+			batch.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "PolarFEM.exe");
+			batch.StartInfo.Arguments = "$batch " + kind + " \"" + file + "\"";
+			batch.StartInfo.UseShellExecute = false;
+			batch.SynchronizingObject = this;
+			batch.EnableRaisingEvents = true;
+			batch.Exited += delegate { BatchEnd(slot, caseName, batch.ExitCode == 0); };
 			try
 			{
-				FileSystem.FileOpen(fn, keepFile, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
-				err = model.bSaveModel(fn, keepResults, true);
+				batch.Start();
 			}
 			catch
 			{
-				err = true;
+				BatchEnd(slot, caseName, false);
 			}
-			FileSystem.FileClose(fn);
-			if (err)
+		}
+
+
+		/// <summary>
+		/// The end of a batch run: its slot shows 終了 or ｴﾗｰ, and with checkBox2 the status bar
+		/// says so.
+		/// </summary>
+		private void BatchEnd(int slot, string caseName, bool ok)
+		{
+			Label[] state = { label13, label15, label16, label17 };
+			if (ok)
 			{
-				System.IO.File.Delete(keepFile);
-				name[slot].Text = caseName;
+				state[slot].Text = "終了";
+				state[slot].ForeColor = Color.Yellow;
+			}
+			else
+			{
 				state[slot].Text = "ｴﾗｰ";
 				state[slot].ForeColor = Color.Red;
-				V.bWorkFlag = false;
-				frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算を中止しました．作業中のﾓﾃﾞﾙを保存できません．";
-				model.WriteLog();
-				return;
 			}
+			if (this.checkBox2.Checked)
+			{
+				if (ok)
+				{
+					frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")が終了しました．計算結果は" + caseName + ".outに出力されています．";
+				}
+				else
+				{
+					frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")でｴﾗｰが発生しました．";
+				}
+				model.WriteLog();
+			}
+		}
 
+
+		/// <summary>
+		/// The batch run itself, in the PolarFEM started by button1 (Form1_Load): the model file
+		/// is read as File > Open reads it, the calculation (1 deformation, 2 the physics of
+		/// V.iYougo, 3 piezo coupled) runs as on the calculation panel, and a normal end writes
+		/// [case].out beside the model. The file is read with V.bRebootO set, as on a restart,
+		/// so the used-file list is not touched. Returns the exit code, 0 for a normal end.
+		/// </summary>
+		public int RunBatch(string file, int kind)
+		{
+			string ext = System.IO.Path.GetExtension(file).ToLower();
+			string outFile = System.IO.Path.ChangeExtension(file, ".out");
 			// モデルデータの読込み（ファイルを開くと同じ）
 			bool ok = false;
 			V.bRebootO = true;
-			fn = FileSystem.FreeFile();
+			int fn = FileSystem.FreeFile();
 			try
 			{
-				model.BackUPSave("");
 				FileSystem.FileOpen(fn, file, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
 				if (ext == ".mdl")
 				{
@@ -631,59 +655,7 @@ namespace PolarFEM
 				}
 				FileSystem.FileClose(fn);
 			}
-			string message = frm1.statusBarPanel4.Text;
-
-			// 作業中のモデルを読み戻す
-			V.bRebootO = true;
-			fn = FileSystem.FreeFile();
-			try
-			{
-				FileSystem.FileOpen(fn, keepFile, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-				model.bReadModel(fn, keepResults);
-			}
-			catch
-			{
-			}
-			FileSystem.FileClose(fn);
-			V.bRebootO = false;
-			System.IO.File.Delete(keepFile);
-			V.strOWFile = keepOW;
-			V.strLFile = keepL;
-			frm1.Text = keepText;
-			V.bDirtFlag = keepDirt;
-			V.strCalcInfo1 = keepInfo1;
-			V.strCalcInfo2 = keepInfo2;
-			this.label7.Text = file;
-			V.BackUPFlag = false;
-			frm1.toolBarButton27.ToolTipText = "取消：<取消項目>はありません";
-			V.bWorkFlag = false;
-			V.bViewRedraw = true;
-			frm1.mdraw.RefreshDraw();
-			V.bViewRedraw = false;
-
-			name[slot].Text = caseName;
-			if (ok)
-			{
-				state[slot].Text = "終了";
-				state[slot].ForeColor = Color.Yellow;
-			}
-			else
-			{
-				state[slot].Text = "ｴﾗｰ";
-				state[slot].ForeColor = Color.Red;
-			}
-			if (this.checkBox2.Checked)
-			{
-				if (ok)
-				{
-					frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")が終了しました．計算結果は" + caseName + ".outに出力されています．";
-				}
-				else
-				{
-					frm1.statusBarPanel4.Text = "ﾊﾞｯﾁ計算(" + caseName + ")でｴﾗｰが発生しました．" + message;
-				}
-				model.WriteLog();
-			}
+			return ok ? 0 : 1;
 		}
 
 

@@ -20,7 +20,11 @@ namespace PolarFEM
 			var fs = new FormSplash();
 			// Each DoEvents call lets the splash screen repaint while the main thread is still
 			// busy, before the message loop starts.
-			fs.Show();
+			// バッチ計算(Form17)で起動された場合は表示しない
+			if (Array.IndexOf(Environment.GetCommandLineArgs(), "$batch") != 1)
+			{
+				fs.Show();
+			}
 			System.Windows.Forms.Application.DoEvents();
 
 			// ここから重いフォームの読み込み処理
