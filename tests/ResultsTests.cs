@@ -284,7 +284,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TimeHistoryWindowShowsTheStoredSteps()
+		public void TimeHistoryWindowShowsTheStoredStepsAndSavesFrames()
 		{
 			var app = Dynamic();
 			app.frm1.menuItem28.PerformClick();
@@ -298,6 +298,17 @@ namespace Tests
 			app.frm14.button2.PerformClick();			// << 前
 			Assert.Equal(9, V.iPostIter);
 			Assert.Equal(V.dVecX[29, 9], V.dUU[15]);
+
+			// Frames into a folder chosen with 参照... (which ends it in "\"): ｽﾀｰﾄ plays step 10.
+			string dir = Path.Combine(Dir(), "steps");
+			if (Directory.Exists(dir)) Directory.Delete(dir, true);
+			Directory.CreateDirectory(dir);
+			app.frm14.checkBox3.Checked = true;
+			App.AnswerFileDialog(Ctl<OpenFileDialog>(app.frm14, "openFileDialog1"), Path.Combine(dir, "step.bmp"));
+			Click(app.frm14, "button9");
+			Click(app.frm14, "button5");
+			app.frm14.checkBox3.Checked = false;
+			Assert.Equal(new[] { Path.Combine(dir, "step_10.bmp") }, Directory.GetFiles(dir));
 			app.frm14.button31.PerformClick();
 		}
 
@@ -329,6 +340,39 @@ namespace Tests
 				Assert.Equal(string.Format("{0:E6}", V.dVecX[9, j]), r[2]);
 			}
 			Assert.Equal("****", l[3 + V.iIterSet]);
+		}
+
+		[Fact]
+		public void NumericalOutputFileHoldsTheTemperaturesOfThePickedNodes()
+		{
+			var app = Open(Bar);
+			app.frm1.menuItem27.PerformClick();
+			Tab(app.frm3, 4);							// 100 steps of 1e4 s, every 10th kept
+			app.frm3.textBox9.Text = "1e4";
+			app.frm3.textBox10.Text = "100";
+			app.frm3.textBox16.Text = "10";
+			Click(app.frm3, "button18");				// 熱過渡 > 実行
+			Assert.True(V.bCalcHDyn && V.bAFlag && V.iIterSet == 10, app.frm3.label7.Text);
+			Tab(app.frm3, 6);							// 出力: T of nodes 14 and 3
+			app.frm3.checkBox11.Checked = true;
+			app.frm3.button21.PerformClick();
+			ClickNode(app, 14);
+			ClickNode(app, 3);
+			Tab(app.frm3, 4);
+			Click(app.frm3, "button19");
+			string f = Path.Combine(Dir(), "numT.txt");
+			File.Delete(f);
+			App.AnswerFileDialog(Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
+			app.frm15.button2.PerformClick();
+			app.frm15.button31.PerformClick();
+			string[] l = File.ReadAllLines(f);
+			Assert.Equal("Temperature T", l[0]);
+			for (int j = 0; j <= V.iIterSet; j++)
+			{
+				string[] r = l[2 + j].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				Assert.Equal(string.Format("{0:E6}", V.dValue1[14, j]), r[1]);
+				Assert.Equal(string.Format("{0:E6}", V.dValue1[3, j]), r[2]);
+			}
 		}
 
 		[Fact]

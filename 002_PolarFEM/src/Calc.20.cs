@@ -277,10 +277,7 @@ namespace PolarFEM
 					{
 						for (i = 1; i <= iNNodeOut; i++)
 						{
-							// dValue1 is indexed by the position i in the output list, not by the
-							// node number iNodeOut[i] as dVecX is. Its columns therefore follow
-							// the order of the output list.
-							strH = string.Format("{0:E6}", dValue1[i, j]);
+							strH = string.Format("{0:E6}", dValue1[iNodeOut[i], j]);
 							strX = Format15(ref strH);
 							strI = strI + strX;
 						}

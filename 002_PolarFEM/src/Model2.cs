@@ -1250,10 +1250,10 @@ namespace PolarFEM
 
                 // This throws on an empty dirname. The empty catch then silently skips the save.
                 // Image.Save hands the path to GDI+ as it is, so the folder is joined with the
-                // system's own separator.
+                // system's own separator, in place of a "\" or "/" it may end in.
                 if (dirname.Substring(dirname.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
                 {
-                    dirname = dirname + Path.DirectorySeparatorChar;
+                    dirname = dirname.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                 }
 
                 ext = Path.GetExtension(fname).ToLower();
