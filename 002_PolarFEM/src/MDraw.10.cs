@@ -55,17 +55,17 @@ namespace PolarFEM
                 Brush bb = new SolidBrush(cVBackColor);
                 // Labels sit ddd - wx to the right of the point, so the text does not cover the
                 // cross.
-                frm1.mgrfx.DrawString("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
+                DrawStringK("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
                     (float)(1.0 - dPositY0[1] / dWScale + dVSYM));
-                frm1.mgrfx.DrawString("P2", ff, bb, (float)(dPositX0[3] / dWScale - wx + ddd + dVSXM),
+                DrawStringK("P2", ff, bb, (float)(dPositX0[3] / dWScale - wx + ddd + dVSXM),
                     (float)(1.0 - dPositY0[3] / dWScale + dVSYM));
                 // When iMFlag is 60, the P1 and P3 labels are not erased. Only their crosses are
                 // cleared.
                 if (iMFlag != 60)
                 {
-                    frm1.mgrfx.DrawString("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
                         (float)(1.0 - dPositY0[2] / dWScale + dVSYM));
-                    frm1.mgrfx.DrawString("P3", ff, bb, (float)(dPositX0[4] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P3", ff, bb, (float)(dPositX0[4] / dWScale - wx + ddd + dVSXM),
                         (float)(1.0 - dPositY0[4] / dWScale + dVSYM));
                 }
 
@@ -82,7 +82,7 @@ namespace PolarFEM
                                      (float)(dPositX0[1] / dWScale + wx + dVSXM), (float)(1.0 - dPositY0[1] / dWScale + dVSYM));
                     frm1.mgrfx.DrawLine(cp, (float)(dPositX0[1] / dWScale + dVSXM), (float)(1.0 - dPositY0[1] / dWScale - wx + dVSYM),
                                      (float)(dPositX0[1] / dWScale + dVSXM), (float)(1.0 - dPositY0[1] / dWScale + wx + dVSYM));
-                    frm1.mgrfx.DrawString("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[1] / dWScale + dVSYM));
                 }
                 else if (iPointMode == 2)
@@ -95,9 +95,9 @@ namespace PolarFEM
                                      (float)(dPositX0[2] / dWScale + wx + dVSXM), (float)(1.0 - dPositY0[2] / dWScale + dVSYM));
                     frm1.mgrfx.DrawLine(cp, (float)(dPositX0[2] / dWScale + dVSXM), (float)(1.0 - dPositY0[2] / dWScale - wx + dVSYM),
                                      (float)(dPositX0[2] / dWScale + dVSXM), (float)(1.0 - dPositY0[2] / dWScale + wx + dVSYM));
-                    frm1.mgrfx.DrawString("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[1] / dWScale + dVSYM));
-                    frm1.mgrfx.DrawString("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[2] / dWScale + dVSYM));
                 }
                 else if (iPointMode == 3)
@@ -114,11 +114,11 @@ namespace PolarFEM
                                      (float)(dPositX0[4] / dWScale + wx + dVSXM), (float)(1.0 - dPositY0[4] / dWScale + dVSYM));
                     frm1.mgrfx.DrawLine(cp, (float)(dPositX0[4] / dWScale + dVSXM), (float)(1.0 - dPositY0[4] / dWScale - wx + dVSYM),
                                      (float)(dPositX0[4] / dWScale + dVSXM), (float)(1.0 - dPositY0[4] / dWScale + wx + dVSYM));
-                    frm1.mgrfx.DrawString("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[1] / dWScale + dVSYM));
-                    frm1.mgrfx.DrawString("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[2] / dWScale + dVSYM));
-                    frm1.mgrfx.DrawString("P3", ff, bb, (float)(dPositX0[4] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P3", ff, bb, (float)(dPositX0[4] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[4] / dWScale + dVSYM));
                 }
                 else if (iPointMode == 4)
@@ -136,11 +136,11 @@ namespace PolarFEM
                     frm1.mgrfx.DrawLine(cp, (float)(dPositX0[4] / dWScale + dVSXM), (float)(1.0 - dPositY0[4] / dWScale - wx + dVSYM),
                                      (float)(dPositX0[4] / dWScale + dVSXM), (float)(1.0 - dPositY0[4] / dWScale + wx + dVSYM));
 
-                    frm1.mgrfx.DrawString("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P1", ff, bb, (float)(dPositX0[2] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[2] / dWScale + dVSYM));
-                    frm1.mgrfx.DrawString("P2", ff, bb, (float)(dPositX0[3] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P2", ff, bb, (float)(dPositX0[3] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[3] / dWScale + dVSYM));
-                    frm1.mgrfx.DrawString("P3", ff, bb, (float)(dPositX0[4] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("P3", ff, bb, (float)(dPositX0[4] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[4] / dWScale + dVSYM));
                 }
                 else if (iPointMode == 5 | iPointMode == 6)
@@ -157,11 +157,26 @@ namespace PolarFEM
                                      (float)(dPositX0[4] / dWScale + wx + dVSXM), (float)(1.0 - dPositY0[4] / dWScale + dVSYM));
                     frm1.mgrfx.DrawLine(cp, (float)(dPositX0[4] / dWScale + dVSXM), (float)(1.0 - dPositY0[4] / dWScale - wx + dVSYM),
                                      (float)(dPositX0[4] / dWScale + dVSXM), (float)(1.0 - dPositY0[4] / dWScale + wx + dVSYM));
-                    frm1.mgrfx.DrawString("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
+                    DrawStringK("C", ff, bb, (float)(dPositX0[1] / dWScale - wx + ddd + dVSXM),
                                 (float)(1.0 - dPositY0[1] / dWScale + dVSYM));
                 }
             }
             catch { }
+        }
+        /// <summary>
+        /// DrawString for a font sized in world units. libgdiplus draws no glyph of a font below
+        /// about 0.2, so the font is taken k times larger under a transform k times smaller about
+        /// (x, y): the text stands at the same place and size.
+        /// </summary>
+        public void DrawStringK(string s, Font f, Brush b, float x, float y)
+        {
+            const float k = 1000f;
+            System.Drawing.Drawing2D.GraphicsState st = frm1.mgrfx.Save();
+            frm1.mgrfx.TranslateTransform(x, y);
+            frm1.mgrfx.ScaleTransform(1 / k, 1 / k);
+            using (Font fk = new Font(f.FontFamily, f.Size * k, f.Style))
+                frm1.mgrfx.DrawString(s, fk, b, 0, 0);
+            frm1.mgrfx.Restore(st);
         }
         /// <summary>
         /// Marks one end of the current line or arc, iTermCN, with a small filled square. Yellow

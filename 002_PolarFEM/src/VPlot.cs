@@ -4998,7 +4998,7 @@ namespace PolarFEM
                         brsh = new SolidBrush(Ccl);
                         // The label's top-left corner sits w4 to the right of the node's deformed
                         // screen point.
-                        frm1.mgrfx.DrawString(str.ToString(), fnt, brsh, (float)(w2 / V.dWScale + w4) + (float)V.dVSXP, (float)(1 - w3 / V.dWScale) + (float)V.dVSYP);
+                        mdraw.DrawStringK(str.ToString(), fnt, brsh, (float)(w2 / V.dWScale + w4) + (float)V.dVSXP, (float)(1 - w3 / V.dWScale) + (float)V.dVSYP);
                     }
                 }
 
