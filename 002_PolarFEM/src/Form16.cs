@@ -428,8 +428,9 @@ namespace PolarFEM
 
 
 		/// <summary>
-		/// dll copy: writes the settings to V, copies the user's dll to PolarEXT.dll beside
-		/// PolarFEM and restarts PolarFEM with "$delete". Before the restart the model goes to
+		/// dll copy: writes the settings to V, copies the user's dll beside PolarFEM under the name
+		/// DllImport("PolarEXT") loads (PolarEXT.dll; libPolarEXT.so under Mono off Windows) and
+		/// restarts PolarFEM with "$delete". Before the restart the model goes to
 		/// PolarMBAK.mdl and PolarMFS.txt keeps the file name and the log name; Form1_Load reads
 		/// them back, deletes them and reopens this panel. V.bRebootE lets Form1_Closing skip
 		/// its unsaved-model prompt and keep the log for the new instance.
@@ -458,13 +459,14 @@ namespace PolarFEM
 			{
 				return;
 			}
+			string dll = System.IO.Path.DirectorySeparatorChar == '\\' ? "PolarEXT.dll" : "libPolarEXT.so";
 			try
 			{
-				System.IO.File.Copy(V.strEXTE, Application.StartupPath + "\\PolarEXT.dll", true);
+				System.IO.File.Copy(V.strEXTE, System.IO.Path.Combine(Application.StartupPath, dll), true);
 			}
 			catch
 			{
-				frm1.statusBarPanel4.Text = "dllｺﾋﾟｰに失敗しました．" + V.strEXTE + "をPolarEXT.dllにｺﾋﾟｰできません．";
+				frm1.statusBarPanel4.Text = "dllｺﾋﾟｰに失敗しました．" + V.strEXTE + "を" + dll + "にｺﾋﾟｰできません．";
 				model.WriteLog();
 				return;
 			}

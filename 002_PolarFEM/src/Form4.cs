@@ -1403,9 +1403,12 @@ namespace PolarFEM {
 			Redraw();
 		}
 
-		// 表示中のステップ (Form12 も前後・最初・最後で書く) を固有モード窓の NO (frm12.label13) に示す
+		// 表示中のステップ (Form12 も前後・最初・最後で書く) を固有モード窓の NO (frm12.label13) と
+		// 時刻歴窓の NO・時刻 (frm14.label13, label6) に示す
 		private void textBox9_TextChanged(object sender, System.EventArgs e) {
 			frm12.label13.Text = textBox9.Text;
+			frm14.label13.Text = textBox9.Text;
+			try { frm14.label6.Text = string.Format("{0:E3}", V.dTimeDyn[V.iPostIter]); } catch { frm14.label6.Text = ""; }
 		}
 
 		// 数値の入力（Form12 が textBox1 に書く倍率もここで V.dScale になる）

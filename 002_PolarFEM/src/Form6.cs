@@ -2612,7 +2612,7 @@ namespace PolarFEM {
 			this.button41.Size = new System.Drawing.Size(56, 24);
 			this.button41.TabIndex = 34;
 			this.button41.Text = "保存";
-			this.toolTip1.SetToolTip(this.button41, "コンター色の設定をファイルに保存 (Model.bSaveContour)");
+			this.toolTip1.SetToolTip(this.button41, "コンター色の設定をファイルに保存");
 			this.button41.Click += new System.EventHandler(this.button41_Click);
 			this.button41.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
 			this.button41.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
@@ -2624,7 +2624,7 @@ namespace PolarFEM {
 			this.button42.Size = new System.Drawing.Size(56, 24);
 			this.button42.TabIndex = 35;
 			this.button42.Text = "読込";
-			this.toolTip1.SetToolTip(this.button42, "コンター色の設定をファイルから読込 (Model.bReadContour)");
+			this.toolTip1.SetToolTip(this.button42, "コンター色の設定をファイルから読込");
 			this.button42.Click += new System.EventHandler(this.button42_Click);
 			this.button42.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
 			this.button42.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
