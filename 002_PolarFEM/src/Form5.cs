@@ -1794,7 +1794,7 @@ namespace PolarFEM {
 
 		//.....カーブ全削除.....
 		public void button17_Click(object sender, System.EventArgs e) {
-			// Form8's "ｶｰﾌﾞ全削除" also comes here (PerformClick). Every line and arc is put into
+			// Form8's "ｶｰﾌﾞ全削除" also comes here (called directly). Every line and arc is put into
 			// the curve selection and removed by DeleteCurve, as a selected delete would.
 			if (V.bWorkFlag) {
 				return;

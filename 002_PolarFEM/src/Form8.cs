@@ -2585,9 +2585,9 @@ namespace PolarFEM
 		/////////////////////////
 		private void button21_Click(object sender, System.EventArgs e)
 		{
-			// Deleting all curves is handled by frm5's button17, so both panels share one code
-			// path.
-			frm5.button17.PerformClick();
+			// Deleting all curves is handled by frm5's button17 handler, called directly (PerformClick
+			// does nothing while its tab is not in front), so both panels share one code path.
+			frm5.button17_Click(null, null);
 		}
 
 
