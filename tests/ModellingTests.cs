@@ -95,6 +95,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AutoMeshWithNoNodeCountTakesTheGridSize()
+		{
+			App app = Start();
+			Line(app, 0.2, 0.2, 0.6, 0.2);
+			Line(app, 0.6, 0.2, 0.6, 0.6);
+			Line(app, 0.6, 0.6, 0.2, 0.6);
+			Line(app, 0.2, 0.6, 0.2, 0.2);
+			Tab(app, 1);
+			Press(app.frm2, "button86");
+			Click(app, 0.4, 0.2); Click(app, 0.6, 0.4); Click(app, 0.4, 0.6); Click(app, 0.2, 0.4);
+			Press(app.frm2, "button85");
+			Assert.Equal("0", app.frm2.textBox52.Text);
+			app.frm2.textBox53.Text = "0.1";
+			Press(app.frm2, "button102");
+			for (int n = 0; n < 1000 && V.bWorkFlag; n++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+			Assert.Equal("新たに三角形メッシュ(縮退四角形要素)を" + V.iNE + "生成しました．", app.frm1.statusBarPanel4.Text);
+			// sides of four 0.1 segments round a 3 x 3 lattice
+			Assert.Equal(25, V.iNP);
+			Assert.Equal(32, V.iNE);
+		}
+
+		[Fact]
 		public void TwoCoincidentNodesPickedAreMergedIntoOne()
 		{
 			App app = Start();
@@ -239,6 +261,20 @@ namespace Tests
 			Assert.Equal(3, V.iTLN);
 			Assert.Equal(0, V.iNEX);
 			Assert.Empty(app.frm2.listBox1.Items);
+		}
+
+		[Fact]
+		public void CurveListDeletesAllCurvesWhateverTabTheDrawingPanelShows()
+		{
+			App app = Start();
+			Line(app, 0.2, 0.2, 0.6, 0.2);
+			Line(app, 0.6, 0.2, 0.6, 0.6);
+			app.frm1.menuItem22.PerformClick();
+			app.frm5.tabControl1.SelectedIndex = 0;
+			Application.DoEvents();
+			Press(app.frm8, "button21");
+			app.frm8.Hide();
+			Assert.Equal(0, V.iTLN);
 		}
 
 		static double SignedArea(int e)

@@ -493,7 +493,7 @@ namespace PolarFEM
 					}
 					else if (mesh.NError == 1)
 					{
-						frm1.statusBarPanel4.Text = "四角形メッシュの作成を中止しました．全節点数が正しくありません．正の整数を入力する必要があります．";
+						frm1.statusBarPanel4.Text = "四角形メッシュの作成を中止しました．全節点数(0なら格子寸法)が正しくありません．";
 					}
 					else if (mesh.NError == 1001)
 					{

@@ -17,13 +17,14 @@ namespace PolarFEM
 	/// Each boundary's curves are chained into a closed loop and divided by their division
 	/// counts (V.iLDiv, V.iCDiv; 0 picks a count from the mesh size). Interior points are put
 	/// on a triangular lattice whose spacing follows the total node count typed in
-	/// frm2.textBox52 and the region's area, everything is Delaunay triangulated (Bowyer-Watson),
+	/// frm2.textBox52 and the region's area (with 0 there, the 格子寸法 in frm2.textBox53),
+	/// everything is Delaunay triangulated (Bowyer-Watson),
 	/// missing boundary edges are recovered by edge flips, and the triangles outside the region
 	/// are dropped. TRIANG writes the triangles as degenerate quadrilaterals (node 4 = node 1);
 	/// QUAD triangulates with half the boundary density and splits every triangle into three
 	/// quadrilaterals through its centroid and edge mid-points. The new nodes and elements are
 	/// appended to the model; only NError and the V arrays are written, no control.
-	/// NError: 0 done, 1 bad node count, 1001 curve ends do not meet, 1002 curve search error
+	/// NError: 0 done, 1 bad node count or grid size, 1001 curve ends do not meet, 1002 curve search error
 	/// (missing or deleted curve, empty boundary, no outer boundary), 5011 no element inside
 	/// the region, 5012 point insertion failed, 5013 a boundary edge could not be recovered,
 	/// 7000 any other error.
@@ -69,18 +70,20 @@ namespace PolarFEM
 		private int AutoMesh(bool bQuad)
 		{
 			int NTotal;
+			double dGrid = 0.0;
 			try
 			{
-				NTotal = int.Parse(NodeCountText());
+				NTotal = int.Parse(NodeCountText(frm2.textBox52));
+				if (NTotal == 0) dGrid = double.Parse(NodeCountText(frm2.textBox53));
 			}
 			catch
 			{
 				return 1;
 			}
-			if (NTotal < 1) return 1;
+			if (NTotal < 0 || (NTotal == 0 && !(dGrid > 0.0))) return 1;
 			try
 			{
-				return MakeMesh(bQuad, NTotal);
+				return MakeMesh(bQuad, NTotal, dGrid);
 			}
 			catch
 			{
@@ -88,22 +91,22 @@ namespace PolarFEM
 			}
 		}
 
-		// 全節点数 (frm2.textBox52), read on the thread that owns the control.
-		private string NodeCountText()
+		// 全節点数 (frm2.textBox52) or 格子寸法 (frm2.textBox53), read on the thread that owns the control.
+		private string NodeCountText(TextBox box)
 		{
 			string s = "";
 			if (frm2.InvokeRequired)
 			{
-				frm2.Invoke((MethodInvoker)delegate { s = frm2.textBox52.Text; });
+				frm2.Invoke((MethodInvoker)delegate { s = box.Text; });
 			}
 			else
 			{
-				s = frm2.textBox52.Text;
+				s = box.Text;
 			}
 			return s;
 		}
 
-		private int MakeMesh(bool bQuad, int NTotal)
+		private int MakeMesh(bool bQuad, int NTotal, double dGrid)
 		{
 			int i, j, k, N, err;
 
@@ -173,9 +176,11 @@ namespace PolarFEM
 			// Mesh size from the node count: a lattice of equilateral triangles of side h has
 			// 2/(√3 h²) nodes per unit area. Splitting a triangulation into quadrilaterals makes
 			// about six nodes of each node (one per node, three edges, two triangles), so the
-			// quadrilateral mesh starts from a coarser triangulation.
+			// quadrilateral mesh starts from a coarser triangulation. With node count 0 the lattice
+			// side is the grid size, √6 times it for the quadrilateral mesh as above.
 			double h = Math.Sqrt(2.0 * dArea / (Math.Sqrt(3.0) * NTotal));
 			if (bQuad) h = Math.Sqrt(12.0 * dArea / (Math.Sqrt(3.0) * NTotal));
+			if (NTotal == 0) h = bQuad ? Math.Sqrt(6.0) * dGrid : dGrid;
 
 			//--- 境界の分割 ---
 			List<double> PX = new List<double>();
@@ -366,10 +371,12 @@ namespace PolarFEM
 			}
 			if (tris.Count == 0) return 5011;
 
-			// Interior nodes are smoothed; boundary points stay on their curves.
+			// Interior nodes are smoothed; boundary points stay on their curves, sliding along
+			// straight ones unless 境界節点固定 (frm2.checkBox14) is on (a quadrilateral mesh's
+			// only in its own smoothing, as its segments keep their curve mid-points here).
 			bool[] bFix = new bool[nPt];
 			for (i = 0; i < nBnd; i++) bFix[i] = true;
-			Smooth(PX, PY, tris, bFix, 3, h);
+			Smooth(PX, PY, tris, bFix, 3, h, !bQuad && !V.bBounFix);
 
 			//--- 要素の作成 ---
 			List<double> NX = new List<double>();
@@ -514,7 +521,7 @@ namespace PolarFEM
 			// 四角形ｽﾑｰｼﾞﾝｸﾞ (frm2.checkBox15)
 			if (V.bQuadSmoo)
 			{
-				Smooth(NX, NY, elems, bFix.ToArray(), 3, h);
+				Smooth(NX, NY, elems, bFix.ToArray(), 3, h, !V.bBounFix);
 			}
 			return 0;
 		}
@@ -823,9 +830,11 @@ namespace PolarFEM
 		/// <summary>
 		/// Laplacian smoothing: each free node moves to the mean of the nodes it shares an
 		/// element edge with, and is put back when an element round it would no longer be
-		/// convex.
+		/// convex. With bSlide a fixed node between two boundary edges (edges of one element) in
+		/// one straight line moves along that line by as much as the mean draws it; corners and
+		/// nodes on arcs stay.
 		/// </summary>
-		private static void Smooth(List<double> X, List<double> Y, List<int[]> elems, bool[] bFix, int nPass, double h)
+		private static void Smooth(List<double> X, List<double> Y, List<int[]> elems, bool[] bFix, int nPass, double h, bool bSlide)
 		{
 			int n = X.Count;
 			List<int>[] inc = Incidence(n, elems);
@@ -846,12 +855,26 @@ namespace PolarFEM
 			{
 				for (int i = 0; i < n; i++)
 				{
-					if (bFix[i] || nbr[i].Count == 0) continue;
+					if (nbr[i].Count == 0) continue;
+					double tx = 0.0, ty = 0.0;
+					if (bFix[i])
+					{
+						if (!bSlide) continue;
+						List<int> bn = nbr[i].FindAll(q => inc[i].FindAll(e => Array.IndexOf(elems[e], q) >= 0).Count == 1);
+						if (bn.Count != 2) continue;
+						tx = X[bn[1]] - X[bn[0]]; ty = Y[bn[1]] - Y[bn[0]];
+						if (Math.Abs(tx * (Y[i] - Y[bn[0]]) - ty * (X[i] - X[bn[0]])) > 1.0E-9 * (tx * tx + ty * ty)) continue;
+					}
 					double sx = 0.0, sy = 0.0;
 					foreach (int q in nbr[i]) { sx += X[q]; sy += Y[q]; }
 					double x0 = X[i], y0 = Y[i];
 					X[i] = sx / nbr[i].Count;
 					Y[i] = sy / nbr[i].Count;
+					if (bFix[i])
+					{
+						double t = ((X[i] - x0) * tx + (Y[i] - y0) * ty) / (tx * tx + ty * ty);
+						X[i] = x0 + t * tx; Y[i] = y0 + t * ty;
+					}
 					foreach (int e in inc[i])
 					{
 						if (!Convex(X, Y, elems[e], eps))
