@@ -200,6 +200,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnImportedModelIsMarkedChanged()
+		{
+			var app = App.Fresh();
+			string path = Path.Combine(Dir(), "part2.mdl");
+			MakeModel();
+			V.strOWFile = path;
+			app.frm1.menuItem5.PerformClick();
+			Assert.False(V.bDirtFlag);
+			App.AnswerFileDialog(app.frm1.openFileDialog1, path);
+			app.frm1.menuItem58.PerformClick();
+			Assert.Equal(2, V.iNE);
+			Assert.True(V.bDirtFlag);
+		}
+
+		[Fact]
 		public void AFileThatIsNotAModelIsRefusedAndTheModelKept()
 		{
 			var app = App.Fresh();

@@ -1018,7 +1018,7 @@ namespace PolarFEM
 
 				V.strCalcInfo1 = "";
 				V.strCalcInfo2 = "";
-				V.bDirtFlag = false;
+				V.bDirtFlag = true;
 				// DrawReset is skipped when iPFlag is 2.
 				if (V.iPFlag != 2) {
 					DrawReset();
