@@ -572,7 +572,7 @@ namespace PolarFEM
 						// line 1. A first line shorter than three characters throws and reaches
 						// the outer catch.
 						cstr3 = cstr3.Substring(0, 3);
-						if (cstr3 == "202" | cstr3 == "203" | cstr3 == "301" | cstr3 == "311" | cstr3 == "330" | cstr3 == "340" | cstr3 == "341" | cstr3 == "342" | cstr3 == "343" | cstr3 == "344" | cstr3 == "345" | cstr3 == "346")
+						if (Array.IndexOf(new string[] { "202", "203", "301", "302", "303", "304", "305", "306", "311", "312", "320", "321", "330", "340", "341", "342", "343", "344", "345", "346", "347" }, cstr3) >= 0)
 						{
 							chmdl = model.bReadOldModel(cifile, int.Parse(cstr3));
 						}
