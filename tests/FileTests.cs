@@ -285,5 +285,22 @@ namespace Tests
 			Assert.Equal(b, V.strUsedFile[3]);
 			Assert.True(app.frm1.menuItem14.Visible);
 		}
+
+		[Fact]
+		public void DisplaySettingsWrittenAtCloseAreReadBack()
+		{
+			var app = App.Fresh();
+			var mine = System.Drawing.Color.FromArgb(1, 2, 3);
+			V.iVColorNode = 5; V.bDispNode = false; V.dLineSize = 2.5; V.cContour[14] = mine;
+			Assert.False(app.model.bSaveDisplay(true));   // as Form1_Closing writes PolarDSP.txt
+			V.iVColorNode = 0; V.bDispNode = true; V.dLineSize = 1; V.cContour[14] = System.Drawing.Color.White;
+			Assert.False(app.model.bReadDisplay(true));
+			Assert.Equal(5, V.iVColorNode);
+			Assert.False(V.bDispNode);
+			Assert.Equal(2.5, V.dLineSize);
+			Assert.Equal(mine.ToArgb(), V.cContour[14].ToArgb());
+			File.Delete(Application.UserAppDataPath + "\\PolarDSP.txt");
+			app.model.DispReset();
+		}
 	}
 }

@@ -23,6 +23,8 @@ namespace Tests
 			Assert.True(File.Exists(Path.Combine(dir, "PolarSCR.txt")));
 			Assert.True(File.Exists(Path.Combine(dir, "PolarUSED.txt")));
 			Assert.True(File.Exists(Path.Combine(dir, "PolarLOG.txt")));
+			Assert.True(File.Exists(Path.Combine(dir, "PolarDSP.txt")));
+			File.Delete(Path.Combine(dir, "PolarDSP.txt"));   // each run starts without one, as the tests expect
 		}
 	}
 }

@@ -237,6 +237,9 @@ namespace PolarFEM
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			Application.DoEvents();
 
+			// The display settings go to PolarDSP.txt, which bReadDisplay reads at the next start.
+			model.bSaveDisplay(true);
+
 			// FreeFile is taken outside the try block so the catch can close the same handle if a
 			// write fails partway.
 			iFileNo = FileSystem.FreeFile();

@@ -485,6 +485,8 @@ namespace PolarFEM
 				FileSystem.PrintLine(fn, V.strOWFile);
 				FileSystem.PrintLine(fn, V.strLogName);
 				FileSystem.FileClose(fn);
+				// The display settings go to PolarVBAK.txt, which Form1_Load reads after the restart.
+				model.bSaveDisplay(false);
 			}
 			catch
 			{

@@ -11,7 +11,7 @@ namespace PolarFEM
 		/// Reads display settings from a file by position. Normal picks PolarDSP.txt, otherwise the
 		/// backup PolarVBAK.txt, both in the per-user application data folder. The file is read
 		/// strictly line by line, so adding, removing or reordering a line shifts every later
-		/// setting. The writer of this file must keep the exact same order.
+		/// setting. bSaveDisplay writes it in the exact same order.
 		/// </summary>
 		public bool bReadDisplay(bool Normal)
 		{
@@ -1237,6 +1237,139 @@ namespace PolarFEM
 			// True means the caller got no values from this file: the version was too old, or any
 			// step threw and the defaults were restored. False means every line was read.
 			return bReadDisplay;
+		}
+
+		/// <summary>
+		/// Writes the display settings that bReadDisplay reads, line for line in its order, to
+		/// PolarDSP.txt (Normal, at PolarFEM's close) or PolarVBAK.txt (before the user-library
+		/// restart). Flags are written as 1 or 0. Returns true when the file could not be written.
+		/// </summary>
+		public bool bSaveDisplay(bool Normal)
+		{
+			int fn = FileSystem.FreeFile();
+			try
+			{
+				FileSystem.FileOpen(fn, System.Windows.Forms.Application.UserAppDataPath + (Normal ? "\\PolarDSP.txt" : "\\PolarVBAK.txt"), OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+				FileSystem.PrintLine(fn, "#Polar display setting file produced by Polar" + iVersion);
+				FileSystem.PrintLine(fn, "version");
+				FileSystem.WriteLine(fn, iVersion);
+				FileSystem.PrintLine(fn, "color");
+				FileSystem.WriteLine(fn, "iVColorNode", iVColorNode);
+				FileSystem.WriteLine(fn, "iPColorNode", iPColorNode);
+				FileSystem.WriteLine(fn, "iVColorEdge", iVColorEdge);
+				FileSystem.WriteLine(fn, "iPColorEdge", iPColorEdge);
+				FileSystem.WriteLine(fn, "iVColorElemSolid", iVColorElemSolid);
+				FileSystem.WriteLine(fn, "iPColorElemSolid", iPColorElemSolid);
+				FileSystem.WriteLine(fn, "iVColorFix", iVColorFix);
+				FileSystem.WriteLine(fn, "iPColorFix", iPColorFix);
+				FileSystem.WriteLine(fn, "iVColorTie", iVColorTie);
+				FileSystem.WriteLine(fn, "iPColorTie", iPColorTie);
+				FileSystem.WriteLine(fn, "iVColorLoad", iVColorLoad);
+				FileSystem.WriteLine(fn, "iPColorLoad", iPColorLoad);
+				FileSystem.WriteLine(fn, "iColorLine", iColorLine);
+				FileSystem.WriteLine(fn, "iColorArc", iColorArc);
+				FileSystem.PrintLine(fn, "display");
+				FileSystem.WriteLine(fn, "bDispNode", bDispNode ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispNodeP", bDispNodeP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bNodeNum", bNodeNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bNodeNumP", bNodeNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispEdge", bDispEdge ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispEdgeP", bDispEdgeP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bElemNum", bElemNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bElemNumP", bElemNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispSolid", bDispSolid ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispSolidP", bDispSolidP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispFix", bDispFix ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispFixP", bDispFixP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bFixNum", bFixNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bFixNumP", bFixNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bFixAuto", bFixAuto ? 1 : 0);
+				FileSystem.WriteLine(fn, "bFixAutoP", bFixAutoP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispTie", bDispTie ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispTieP", bDispTieP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTieNum", bTieNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTieNumP", bTieNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispLoad", bDispLoad ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispLoadP", bDispLoadP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bLoadNum", bLoadNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bLoadNumP", bLoadNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bLoadAuto", bLoadAuto ? 1 : 0);
+				FileSystem.WriteLine(fn, "bLoadAutoP", bLoadAutoP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispTemp", bDispTemp ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispTempP", bDispTempP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTempNum", bTempNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTempNumP", bTempNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispNGen", bDispNGen ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispNGenP", bDispNGenP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bNGenNum", bNGenNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bNGenNumP", bNGenNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispHT", bDispHT ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispHTP", bDispHTP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bHTNum", bHTNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bHTNumP", bHTNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispEGen", bDispEGen ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispEGenP", bDispEGenP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bEGenNum", bEGenNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bEGenNumP", bEGenNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispMMat", bDispMMat ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispMMatP", bDispMMatP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bMMatNum", bMMatNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bMMatNumP", bMMatNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispTMat", bDispTMat ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispTMatP", bDispTMatP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTMatNum", bTMatNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTMatNumP", bTMatNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispPMat", bDispPMat ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispPMatP", bDispPMatP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bPMatNum", bPMatNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bPMatNumP", bPMatNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispLine", bDispLine ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispLineP", bDispLineP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bLineNum", bLineNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bLineNumP", bLineNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispArc", bDispArc ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispArcP", bDispArcP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bArcNum", bArcNum ? 1 : 0);
+				FileSystem.WriteLine(fn, "bArcNumP", bArcNumP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bOutline", bOutline ? 1 : 0);
+				FileSystem.WriteLine(fn, "bOutlineP", bOutlineP ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispInf", bDispInf ? 1 : 0);
+				FileSystem.WriteLine(fn, "bDispInfP", bDispInfP ? 1 : 0);
+				FileSystem.WriteLine(fn, "cVBackColor", cVBackColor.R, cVBackColor.G, cVBackColor.B);
+				FileSystem.WriteLine(fn, "cPBackColor", cPBackColor.R, cPBackColor.G, cPBackColor.B);
+				FileSystem.WriteLine(fn, "cShape", cShape.R, cShape.G, cShape.B);
+				FileSystem.WriteLine(fn, "dLineSize", dLineSize);
+				FileSystem.WriteLine(fn, "dNumSize", dNumSize);
+				FileSystem.WriteLine(fn, "dNumOffset", dNumOffset);
+				FileSystem.WriteLine(fn, "iGridDiv", iGridDiv);
+				FileSystem.WriteLine(fn, "bGridNormal", bGridNormal ? 1 : 0);
+				FileSystem.WriteLine(fn, "dGridShiftX", dGridShiftX);
+				FileSystem.WriteLine(fn, "dGridShiftY", dGridShiftY);
+				FileSystem.WriteLine(fn, "dZoomMargin", dZoomMargin);
+				FileSystem.PrintLine(fn, "contour");
+				for (int i = 1; i <= 14; i++)
+				{
+					FileSystem.WriteLine(fn, "cContour" + i, cContour[i].R, cContour[i].G, cContour[i].B);
+				}
+				FileSystem.WriteLine(fn, "bHighMag", bHighMag ? 1 : 0);
+				FileSystem.WriteLine(fn, "iHighMag", iHighMag);
+				FileSystem.WriteLine(fn, "iContourNum", iContourNum);
+				FileSystem.WriteLine(fn, "iNumLength", iNumLength);
+				FileSystem.WriteLine(fn, "ddTran", ddTran);
+				FileSystem.WriteLine(fn, "ddZoom", ddZoom);
+				FileSystem.WriteLine(fn, "bFastDraw", bFastDraw ? 1 : 0);
+				FileSystem.WriteLine(fn, "bGridDisp", bGridDisp ? 1 : 0);
+				FileSystem.WriteLine(fn, "bGridSnap", bGridSnap ? 1 : 0);
+				FileSystem.WriteLine(fn, "bTitleDisp", bTitleDisp ? 1 : 0);
+				FileSystem.WriteLine(fn, "iYougo", iYougo);
+				FileSystem.FileClose(fn);
+				return false;
+			}
+			catch
+			{
+				FileSystem.FileClose(fn);
+				return true;
+			}
 		}
 	}
 }
