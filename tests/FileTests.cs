@@ -200,6 +200,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnImportedModelIsMarkedChanged()
+		{
+			var app = App.Fresh();
+			string path = Path.Combine(Dir(), "part2.mdl");
+			MakeModel();
+			V.strOWFile = path;
+			app.frm1.menuItem5.PerformClick();
+			Assert.False(V.bDirtFlag);
+			App.AnswerFileDialog(app.frm1.openFileDialog1, path);
+			app.frm1.menuItem58.PerformClick();
+			Assert.Equal(2, V.iNE);
+			Assert.True(V.bDirtFlag);
+		}
+
+		[Fact]
 		public void AFileThatIsNotAModelIsRefusedAndTheModelKept()
 		{
 			var app = App.Fresh();
@@ -269,6 +284,23 @@ namespace Tests
 			Assert.Equal(a, V.strUsedFile[2]);
 			Assert.Equal(b, V.strUsedFile[3]);
 			Assert.True(app.frm1.menuItem14.Visible);
+		}
+
+		[Fact]
+		public void DisplaySettingsWrittenAtCloseAreReadBack()
+		{
+			var app = App.Fresh();
+			var mine = System.Drawing.Color.FromArgb(1, 2, 3);
+			V.iVColorNode = 5; V.bDispNode = false; V.dLineSize = 2.5; V.cContour[14] = mine;
+			Assert.False(app.model.bSaveDisplay(true));   // as Form1_Closing writes PolarDSP.txt
+			V.iVColorNode = 0; V.bDispNode = true; V.dLineSize = 1; V.cContour[14] = System.Drawing.Color.White;
+			Assert.False(app.model.bReadDisplay(true));
+			Assert.Equal(5, V.iVColorNode);
+			Assert.False(V.bDispNode);
+			Assert.Equal(2.5, V.dLineSize);
+			Assert.Equal(mine.ToArgb(), V.cContour[14].ToArgb());
+			File.Delete(Application.UserAppDataPath + "\\PolarDSP.txt");
+			app.model.DispReset();
 		}
 	}
 }
