@@ -72,6 +72,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DividingAnElementShowsTheNewCounts()
+		{
+			App app = Start();
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			app.frm2.tabControl1.SelectedIndex = 0;
+			app.frm2.tabControl4.SelectedIndex = 1;   // 分割
+			Application.DoEvents();
+			C<RadioButton>(app.frm2, "radioButton3").Checked = true;   // 要素分割
+			Press(app.frm2, "button9");
+			Click(app, 0.3, 0.3);
+			C<TextBox>(app.frm2, "textBox4").Text = "3";
+			C<TextBox>(app.frm2, "textBox6").Text = "2";
+			Press(app.frm2, "button10");
+			Assert.Equal(6, V.iNE);
+			Assert.Equal(12, V.iNP);
+			Assert.Equal("6", app.frm2.label8.Text);
+			Assert.Equal("12", app.frm2.label9.Text);
+		}
+
+		[Fact]
 		public void UndoShowsTheRestoredCounts()
 		{
 			App app = Start();

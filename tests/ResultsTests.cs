@@ -123,6 +123,44 @@ namespace Tests
 			app.frm4.checkBox6.Checked = true;
 		}
 
+		// The view's pixels in a box of 31 x 31 round model point (x, y).
+		static string Around(App app, double x, double y)
+		{
+			bool p = V.iPFlag == 2;
+			double w = V.dVScale / (p ? V.dZoomP : V.dZoom);
+			var b = p ? app.frm1.plotbmp : app.frm1.modelbmp;
+			int cx = app.mdraw.iWtoMX(x / w), cy = app.mdraw.iWtoMY(1 - y / w);
+			var sb = new System.Text.StringBuilder();
+			for (int i = -15; i <= 15; i++)
+				for (int j = -15; j <= 15; j++) sb.Append(b.GetPixel(cx + i, cy + j).ToArgb()).Append(' ');
+			return sb.ToString();
+		}
+
+		[Fact]
+		public void DisplaySwitchesMarkFixesAndLoadsAndEdgeTheResult()
+		{
+			var app = Open(Plate);
+			app.frm1.menuItem27.PerformClick();		// ウィンドウ > 境界条件
+			app.frm1.menuItem29.PerformClick();		// 表示 > 表示設定
+			app.frm6.checkBox11.Checked = false;		// 作図表示: 拘束条件
+			app.frm6.checkBox13.Checked = false;		// 荷重
+			string fix = Around(app, 0, 0), load = Around(app, 2, 1);
+			app.frm6.checkBox11.Checked = true;		// node 1 fixed in x and y, node 15 pulled along x
+			Assert.NotEqual(fix, Around(app, 0, 0));
+			Assert.Equal(load, Around(app, 2, 1));
+			app.frm6.checkBox13.Checked = true;
+			Assert.NotEqual(load, Around(app, 2, 1));
+
+			Tab(app.frm3, 0);
+			Click(app.frm3, "button1");				// 変形 > 実行
+			app.frm1.menuItem28.PerformClick();
+			app.frm6.checkBox8.Checked = false;		// 結果表示: 要素辺
+			string plot = Around(app, 0.25, 0.5);
+			app.frm6.checkBox8.Checked = true;
+			Assert.NotEqual(plot, Around(app, 0.25, 0.5));
+			app.frm6.button31.PerformClick();
+		}
+
 		[Fact]
 		public void BarWithTwoTemperaturesShowsBandsInOrder()
 		{
@@ -130,6 +168,7 @@ namespace Tests
 			Tab(app.frm3, 1);
 			Click(app.frm3, "button3");				// 場 > 実行
 			Assert.True(V.iCalcNE2 == V.iNE, app.frm3.label7.Text);
+			V.bDispEdgeP = false;						// the bands without the element edges over them
 			app.frm1.menuItem28.PerformClick();
 			Click(app.frm4, "radioButton17");			// T
 			Assert.Equal(17, V.iVFlag);
@@ -140,6 +179,7 @@ namespace Tests
 			int n = V.iContourNum;
 			for (int k = 1; k <= n; k++)
 				Assert.Equal(V.cContour[k].ToArgb(), Pixel(app, 2.0 * (k - 0.5) / n, 0.5).ToArgb());
+			V.bDispEdgeP = true;
 		}
 		[Fact]
 		public void TermMenuRenamesTheFieldAndTurnsTheGradient()

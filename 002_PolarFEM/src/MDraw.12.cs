@@ -6,6 +6,46 @@ namespace PolarFEM
     public partial class MDraw : V
     {
         //===============================================================
+        //  表示中の図の表示設定
+        //===============================================================
+        // MDraw の部品 (DrawElemK, DrawEdgeK, DrawTieK, RefreshCurve, DrawFixLoadK, ...) は表示設定を
+        // この名前で読む: 結果表示 (iPFlag 2) では表示設定の結果表示の側 (P の付く方), ほかでは V の同名
+        new static bool bDispNode { get { return iPFlag == 2 ? bDispNodeP : V.bDispNode; } }
+        new static bool bDispEdge { get { return iPFlag == 2 ? bDispEdgeP : V.bDispEdge; } }
+        new static bool bDispSolid { get { return iPFlag == 2 ? bDispSolidP : V.bDispSolid; } }
+        new static bool bDispFix { get { return iPFlag == 2 ? bDispFixP : V.bDispFix; } }
+        new static bool bDispLoad { get { return iPFlag == 2 ? bDispLoadP : V.bDispLoad; } }
+        new static bool bDispTie { get { return iPFlag == 2 ? bDispTieP : V.bDispTie; } }
+        new static bool bDispTemp { get { return iPFlag == 2 ? bDispTempP : V.bDispTemp; } }
+        new static bool bDispNGen { get { return iPFlag == 2 ? bDispNGenP : V.bDispNGen; } }
+        new static bool bDispHT { get { return iPFlag == 2 ? bDispHTP : V.bDispHT; } }
+        new static bool bDispEGen { get { return iPFlag == 2 ? bDispEGenP : V.bDispEGen; } }
+        new static bool bDispMMat { get { return iPFlag == 2 ? bDispMMatP : V.bDispMMat; } }
+        new static bool bDispTMat { get { return iPFlag == 2 ? bDispTMatP : V.bDispTMat; } }
+        new static bool bDispPMat { get { return iPFlag == 2 ? bDispPMatP : V.bDispPMat; } }
+        new static bool bDispLine { get { return iPFlag == 2 ? bDispLineP : V.bDispLine; } }
+        new static bool bDispArc { get { return iPFlag == 2 ? bDispArcP : V.bDispArc; } }
+        new static bool bOutline { get { return iPFlag == 2 ? bOutlineP : V.bOutline; } }
+        new static bool bDispInf { get { return iPFlag == 2 ? bDispInfP : V.bDispInf; } }
+        new static bool bNodeNum { get { return iPFlag == 2 ? bNodeNumP : V.bNodeNum; } }
+        new static bool bElemNum { get { return iPFlag == 2 ? bElemNumP : V.bElemNum; } }
+        new static bool bTempNum { get { return iPFlag == 2 ? bTempNumP : V.bTempNum; } }
+        new static bool bNGenNum { get { return iPFlag == 2 ? bNGenNumP : V.bNGenNum; } }
+        new static bool bHTNum { get { return iPFlag == 2 ? bHTNumP : V.bHTNum; } }
+        new static bool bEGenNum { get { return iPFlag == 2 ? bEGenNumP : V.bEGenNum; } }
+        new static bool bMMatNum { get { return iPFlag == 2 ? bMMatNumP : V.bMMatNum; } }
+        new static bool bTMatNum { get { return iPFlag == 2 ? bTMatNumP : V.bTMatNum; } }
+        new static bool bPMatNum { get { return iPFlag == 2 ? bPMatNumP : V.bPMatNum; } }
+        new static int iVColorNode { get { return iPFlag == 2 ? iPColorNode : V.iVColorNode; } }
+        new static int iVColorEdge { get { return iPFlag == 2 ? iPColorEdge : V.iVColorEdge; } }
+        new static int iVColorElemSolid { get { return iPFlag == 2 ? iPColorElemSolid : V.iVColorElemSolid; } }
+        new static int iVColorTie { get { return iPFlag == 2 ? iPColorTie : V.iVColorTie; } }
+        new static int iVColorFix { get { return iPFlag == 2 ? iPColorFix : V.iVColorFix; } }
+        new static int iVColorLoad { get { return iPFlag == 2 ? iPColorLoad : V.iVColorLoad; } }
+        new static Color cVBackColor { get { return iPFlag == 2 ? cPBackColor : V.cVBackColor; } }
+        new static Color cNodeNum { get { return iPFlag == 2 ? cNodeNumP : V.cNodeNum; } }
+
+        //===============================================================
         //  画面の再描画
         //===============================================================
         /// <summary>
@@ -13,8 +53,9 @@ namespace PolarFEM
         /// for the model view, plotbmp for the result view, iPFlag 2), its graphics frm1.mgrfx with
         /// the transform the mouse conversions (dMtoWX, iWtoMX) and the selection bitmap use, the
         /// background image, then the model with MDraw's own pieces and the selection in yellow, or
-        /// the results with VPlot. While printing (bPrinterFlag) frm1.mgrfx is the page and is
-        /// drawn on as it is.
+        /// the results with VPlot and the same pieces over them (DrawShapeP). While printing
+        /// (bPrinterFlag) frm1.mgrfx is the page and is drawn on as it is. Form2's counts of
+        /// elements and nodes are set each time.
         /// </summary>
         public void RefreshDraw()
         {
@@ -36,21 +77,16 @@ namespace PolarFEM
                 frm1.mgrfx.ScaleTransform((float)dW, (float)dW);
                 frm1.mgrfx.TranslateTransform((float)(dZoomMargin + dShift), (float)(dZoomMargin - dShift));
                 frm1.mgrfx.TranslateTransform((float)vShiftX, (float)vShiftY);
+                frm2.label8.Text = iNE.ToString();
+                frm2.label9.Text = iNP.ToString();
+                // 外形辺フラグ bInEdge は辺のカーソル指定 (bEdgeSelect) も使うので毎回作る
+                if (iNE != 0) Outline();
 
                 if (iPFlag != 2)
                 {
-                    // モデル表示: 要素, 辺, 結合, 線分・円弧, 基準点, 選択
-                    // 外形辺フラグ bInEdge は辺のカーソル指定 (bEdgeSelect) も使うので毎回作る
-                    if (iNE != 0) Outline();
+                    // モデル表示: 要素, 辺, 結合, 線分・円弧, 拘束・荷重, 基準点, 選択
                     if (bGridDisp) DrawGridK();   // 表示メニューのグリッド表示
-                    for (i = 1; i <= iNE; i++)
-                        if (bCheckElem1(i)) DrawElemK(false, i);
-                    if (bOutline)
-                        for (i = 1; i <= iNE; i++)
-                            for (int j = 1; j <= 4; j++)
-                                if (bCheckElem1(i)) DrawEdgeK(false, i, j);
-                    for (i = 1; i <= iNTie; i++) DrawTieK(false, i);
-                    RefreshCurve();
+                    DrawModelK();
                     DrawPointK();
                     for (i = 1; i <= iNElemSet; i++)
                     {
@@ -68,6 +104,7 @@ namespace PolarFEM
                 else
                 {
                     DrawPlot();
+                    if (bAFlag) DrawShapeP();
                 }
                 // 表示メニューのタイトル表示 (bTitleDisp)
                 if (bTitleDisp) DrawTitleK();
@@ -76,6 +113,92 @@ namespace PolarFEM
             {
             }
             if (bmp != null) frm1.pictureBox1.Image = bmp;
+        }
+
+        /// <summary>
+        /// The model's pieces the display settings switch: elements (with their nodes, materials
+        /// and heat marks), the outline, ties, lines and arcs, fixes and loads, and the counts.
+        /// </summary>
+        void DrawModelK()
+        {
+            int i;
+            dWScale = dVScale / dZoom;
+            for (i = 1; i <= iNE; i++)
+                if (bCheckElem2(i)) DrawElemK(false, i);
+            if (bOutline)
+                for (i = 1; i <= iNE; i++)
+                    for (int j = 1; j <= 4; j++)
+                        if (bCheckElem2(i)) DrawEdgeK(false, i, j);
+            for (i = 1; i <= iNTie; i++) DrawTieK(false, i);
+            RefreshCurve();
+            DrawFixLoadK();
+            if (bDispInf) DrawInfK();
+        }
+
+        /// <summary>
+        /// The result view's layer over the plot: DrawModelK with the result view's display
+        /// settings, on the plot's shape, i.e. its zoom and origin (dZoomP, dVSXP, dVSYP) and the
+        /// nodes moved by dScale times their displacement as VPlot draws them (dScale is 0 without
+        /// the deformed shape). The model's coordinates and view are put back afterwards.
+        /// </summary>
+        void DrawShapeP()
+        {
+            double[] x = dXX, y = dYY;
+            double z = dZoom, sx = dVSXM, sy = dVSYM;
+            dXX = (double[])x.Clone();
+            dYY = (double[])y.Clone();
+            for (int i = 1; i <= iNP; i++)
+            {
+                dXX[i] += dScale * dUU[i];
+                dYY[i] += dScale * dVV[i];
+            }
+            dZoom = dZoomP; dVSXM = dVSXP; dVSYM = dVSYP;
+            try { DrawModelK(); }
+            finally { dXX = x; dYY = y; dZoom = z; dVSXM = sx; dVSYM = sy; }
+        }
+
+        /// <summary>
+        /// Fixes and loads as plain marks in their colours: at a fixed node a short stroke per
+        /// fixed direction (to the left for x, downwards for y), at a loaded node an arrow from the
+        /// node along the load. Marks keep their size on the screen at any zoom.
+        /// </summary>
+        public void DrawFixLoadK()
+        {
+            double d = 10.0 / dWidth();
+            float w = (float)(dLineSize * 0.99 / dWidth());
+            dWScale = dVScale / dZoom;
+            using (Pen pf = new Pen(MSColor[iVColorFix], w))
+            using (Pen pl = new Pen(MSColor[iVColorLoad], w))
+            {
+                for (int n = 1; n <= iNP; n++)
+                {
+                    float x = (float)(dXX[n] / dWScale + dVSXM), y = (float)(1.0 - dYY[n] / dWScale + dVSYM);
+                    if (bDispFix && iIB[2, n] != 0) frm1.mgrfx.DrawLine(pf, x, y, (float)(x - d), y);
+                    if (bDispFix && iIB[3, n] != 0) frm1.mgrfx.DrawLine(pf, x, y, x, (float)(y + d));
+                    double f = Math.Sqrt(dFX[n] * dFX[n] + dFY[n] * dFY[n]);
+                    if (!bDispLoad || !bSFXY[n] || f == 0) continue;
+                    float u = (float)(2 * d * dFX[n] / f), v = (float)(-2 * d * dFY[n] / f);
+                    frm1.mgrfx.DrawLine(pl, x, y, x + u, y + v);
+                    frm1.mgrfx.DrawLines(pl, new PointF[] { new PointF(x + 0.7f * u - 0.3f * v, y + 0.7f * v + 0.3f * u),
+                        new PointF(x + u, y + v), new PointF(x + 0.7f * u + 0.3f * v, y + 0.7f * v - 0.3f * u) });
+                }
+            }
+        }
+
+        /// <summary>
+        /// The model's counts of elements and nodes (as Form2 shows them) at the bottom left of
+        /// the view.
+        /// </summary>
+        public void DrawInfK()
+        {
+            System.Drawing.Drawing2D.GraphicsState st = frm1.mgrfx.Save();
+            frm1.mgrfx.ResetTransform();
+            using (SolidBrush b = new SolidBrush(cVBackColor.GetBrightness() > 0.5f ? Color.Black : Color.White))
+            using (Font f = new Font(frm1.Font.FontFamily, 9))
+            {
+                frm1.mgrfx.DrawString("要素数 " + iNE + "   節点数 " + iNP, f, b, 8, frm1.mgrfx.VisibleClipBounds.Height - 8 - f.GetHeight(frm1.mgrfx));
+            }
+            frm1.mgrfx.Restore(st);
         }
 
         /// <summary>

@@ -128,20 +128,20 @@ namespace PolarFEM
                 colpen = new System.Drawing.Pen(System.Drawing.Color.Yellow,PenWidth);
             }
             else if (V.iHeatEdge[k2,k1]==0) {
-                if (V.bDispEdge) {
+                if (bDispEdge) {
                     if (!bHeatOutline) {
                         // In outline mode, interior sides are drawn in the background colour so
                         // that they are erased.
-                        if (V.bInEdge[k2,k1] & V.bOutline) {
-                            colpen = new System.Drawing.Pen(V.cVBackColor,PenWidth);
+                        if (V.bInEdge[k2,k1] & bOutline) {
+                            colpen = new System.Drawing.Pen(cVBackColor,PenWidth);
                         }else {
-                            colpen= new System.Drawing.Pen(MSColor[V.iVColorEdge],PenWidth);
+                            colpen= new System.Drawing.Pen(MSColor[iVColorEdge],PenWidth);
                         }
                     }else {
-                        colpen = new System.Drawing.Pen(MSColor[V.iVColorEdge],PenWidth);
+                        colpen = new System.Drawing.Pen(MSColor[iVColorEdge],PenWidth);
                     }
                 }else
-                    colpen = new System.Drawing.Pen(V.cVBackColor,PenWidth);
+                    colpen = new System.Drawing.Pen(cVBackColor,PenWidth);
             }else {
                 colpen = new System.Drawing.Pen(MSColor[iCoeffN[4,iHeatEdge[k2,k1]]],PenWidth);
             }
@@ -196,7 +196,7 @@ namespace PolarFEM
                 if (Yellow) {
                     colpen = new System.Drawing.Pen(System.Drawing.Color.Yellow,PenWidth);
                 }else if (bDispTie) {
-                    colpen = new System.Drawing.Pen(MSColor[V.iVColorTie],PenWidth);
+                    colpen = new System.Drawing.Pen(MSColor[iVColorTie],PenWidth);
                 }else {
                     colpen = new System.Drawing.Pen(V.cVBackColor,PenWidth);
                 }
