@@ -1241,9 +1241,9 @@ namespace PolarFEM {
 			this.checkBox54.Name = "checkBox54";
 			this.checkBox54.Size = new System.Drawing.Size(100, 20);
 			this.checkBox54.TabIndex = 35;
-			this.checkBox54.Text = "情報";
+			this.checkBox54.Text = "無限要素";
 			this.checkBox54.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.toolTip1.SetToolTip(this.checkBox54, "情報を表示");
+			this.toolTip1.SetToolTip(this.checkBox54, "無限要素の無限辺を表示");
 			this.checkBox54.CheckedChanged += new System.EventHandler(this.checkBox54_CheckedChanged);
 			this.checkBox54.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
 			this.checkBox54.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
@@ -2002,9 +2002,9 @@ namespace PolarFEM {
 			this.checkBox55.Name = "checkBox55";
 			this.checkBox55.Size = new System.Drawing.Size(100, 20);
 			this.checkBox55.TabIndex = 35;
-			this.checkBox55.Text = "情報";
+			this.checkBox55.Text = "無限要素";
 			this.checkBox55.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.toolTip1.SetToolTip(this.checkBox55, "情報を表示");
+			this.toolTip1.SetToolTip(this.checkBox55, "無限要素の無限辺を表示");
 			this.checkBox55.CheckedChanged += new System.EventHandler(this.checkBox55_CheckedChanged);
 			this.checkBox55.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
 			this.checkBox55.MouseLeave += new System.EventHandler(this.Button_MouseLeave);
@@ -3817,7 +3817,7 @@ namespace PolarFEM {
 			}
 		}
 
-		// 情報の表示
+		// 無限要素の表示
 		private void checkBox54_CheckedChanged(object sender, System.EventArgs e) {
 			if (checkBox54.Checked) {
 				checkBox54.BackColor = System.Drawing.Color.PaleGoldenrod;
@@ -3830,7 +3830,7 @@ namespace PolarFEM {
 			}
 		}
 
-		// 情報の表示
+		// 無限要素の表示
 		private void checkBox55_CheckedChanged(object sender, System.EventArgs e) {
 			if (checkBox55.Checked) {
 				checkBox55.BackColor = System.Drawing.Color.PaleGoldenrod;

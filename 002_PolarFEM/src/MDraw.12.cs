@@ -186,19 +186,27 @@ namespace PolarFEM
         }
 
         /// <summary>
-        /// The model's counts of elements and nodes (as Form2 shows them) at the bottom left of
-        /// the view.
+        /// Infinite elements: each infinite edge (iInfE 1 to 4 that edge, 5 to 8 the two edges
+        /// of a corner, as iInfApply sets them) as a thick dashed line in the edge colour.
         /// </summary>
         public void DrawInfK()
         {
-            System.Drawing.Drawing2D.GraphicsState st = frm1.mgrfx.Save();
-            frm1.mgrfx.ResetTransform();
-            using (SolidBrush b = new SolidBrush(cVBackColor.GetBrightness() > 0.5f ? Color.Black : Color.White))
-            using (Font f = new Font(frm1.Font.FontFamily, 9))
+            dWScale = dVScale / dZoom;
+            using (Pen p = new Pen(MSColor[iVColorEdge], (float)(3 * dLineSize * 0.99 / dWidth())))
             {
-                frm1.mgrfx.DrawString("要素数 " + iNE + "   節点数 " + iNP, f, b, 8, frm1.mgrfx.VisibleClipBounds.Height - 8 - f.GetHeight(frm1.mgrfx));
+                p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+                for (int k = 1; k <= iNE; k++)
+                {
+                    if (iInfE[k] == 0) continue;
+                    int[] e = iInfE[k] <= 4 ? new int[] { iInfE[k] } : new int[] { iInfE[k] - 4, (iInfE[k] - 4) % 4 + 1 };
+                    foreach (int j in e)
+                    {
+                        int n1 = iINode[j, k], n2 = iINode[j % 4 + 1, k];
+                        frm1.mgrfx.DrawLine(p, (float)(dXX[n1] / dWScale + dVSXM), (float)(1 - dYY[n1] / dWScale + dVSYM),
+                            (float)(dXX[n2] / dWScale + dVSXM), (float)(1 - dYY[n2] / dWScale + dVSYM));
+                    }
+                }
             }
-            frm1.mgrfx.Restore(st);
         }
 
         /// <summary>

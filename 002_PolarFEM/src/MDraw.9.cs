@@ -203,11 +203,11 @@ namespace PolarFEM
                         // clears the mark. Otherwise it is centred half a character left.
                         if (bDispMMat)
                         {
-                            frm1.mgrfx.DrawString(iMatM[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp + 3.8 / vw2 + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                            DrawStringK(iMatM[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp + 3.8 / vw2 + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                         }
                         else
                         {
-                            frm1.mgrfx.DrawString(iMatM[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                            DrawStringK(iMatM[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                         }
                     }
 
@@ -247,11 +247,11 @@ namespace PolarFEM
                         {
 
 
-                            frm1.mgrfx.DrawString(iMatD[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp + 3.8 / vw2 + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                            DrawStringK(iMatD[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp + 3.8 / vw2 + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                         }
                         else
                         {
-                            frm1.mgrfx.DrawString(iMatD[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                            DrawStringK(iMatD[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                         }
                     }
                     if (bDispPMat && iNNP != 0 && iMatP[k] != 0)
@@ -271,7 +271,7 @@ namespace PolarFEM
                         // The letter P starts half a character left of the offset point. The
                         // number drawn below starts a quarter character right, 0.75 character
                         // widths further on.
-                        frm1.mgrfx.DrawString("P", VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                        DrawStringK("P", VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                     }
                     if (bPMatNum && iNNP != 0 && iMatP[k] != 0)
                     {
@@ -287,7 +287,7 @@ namespace PolarFEM
                         }
                         Xp = 0.25 * Xp / dWScale;
                         Yp = 1.0 - 0.25 * Yp / dWScale;
-                        frm1.mgrfx.DrawString(iMatP[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp + 0.25 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                        DrawStringK(iMatP[k].ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset) * Vp + 0.25 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                     }
 
                     if (bDispEGen)
@@ -338,7 +338,7 @@ namespace PolarFEM
 
 					        // The label starts 0.3 character right of and below the offset point
 					        // so it does not cover the circle drawn at the centroid.
-					        frm1.mgrfx.DrawString("Q=" + dEGen[k].ToString(), VpFont, MyBrush, (float)(Xp + Vh + (0.3 * Vp) + dVSXM), (float)(Yp + (0.3 * Vp) + dVSYM));
+					        DrawStringK("Q=" + dEGen[k].ToString(), VpFont, MyBrush, (float)(Xp + Vh + (0.3 * Vp) + dVSXM), (float)(Yp + (0.3 * Vp) + dVSYM));
                         }
                     }
                 }
@@ -531,7 +531,7 @@ namespace PolarFEM
                             MyBrush = new SolidBrush(MSColor[iCNTemp[n2]]);
                             // Node labels sit to the right of the node and slightly below it, with
                             // the same offset used for temperatures and generation.
-                            frm1.mgrfx.DrawString("T=" + dNTemp[n2].ToString(), VpFont, MyBrush, (float)(dXX[n2] / dWScale + Vh + 0.5 * Vp + dVSXM), (float)(1.0 - dYY[n2] / dWScale + 0.2 * Vp + dVSYM));
+                            DrawStringK("T=" + dNTemp[n2].ToString(), VpFont, MyBrush, (float)(dXX[n2] / dWScale + Vh + 0.5 * Vp + dVSXM), (float)(1.0 - dYY[n2] / dWScale + 0.2 * Vp + dVSYM));
                         }
                     }
                 }
@@ -552,7 +552,7 @@ namespace PolarFEM
                         if (bSNGen[n2])
                         {
                             MyBrush = new SolidBrush(MSColor[iCNGen[n2]]);
-                            frm1.mgrfx.DrawString("Q=" + dNGen[n2].ToString(), VpFont, MyBrush, (float)(dXX[n2] / dWScale + Vh + 0.5 * Vp + dVSXM), (float)(1.0 - dYY[n2] / dWScale + 0.2 * Vp + dVSYM));
+                            DrawStringK("Q=" + dNGen[n2].ToString(), VpFont, MyBrush, (float)(dXX[n2] / dWScale + Vh + 0.5 * Vp + dVSXM), (float)(1.0 - dYY[n2] / dWScale + 0.2 * Vp + dVSYM));
                         }
                     }
                 }
@@ -710,13 +710,13 @@ namespace PolarFEM
                                 {
                                     // First-order labels sit at the side's midpoint. Second-order
                                     // labels sit at the mid-side node.
-                                    frm1.mgrfx.DrawString("h=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(0.5 * (x1 + x2) + Vh + dVSXM), (float)(0.5 * (y1 + y2) + 0.2 * Vp + dVSYM));
+                                    DrawStringK("h=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(0.5 * (x1 + x2) + Vh + dVSXM), (float)(0.5 * (y1 + y2) + 0.2 * Vp + dVSYM));
 
-                                    frm1.mgrfx.DrawString("T∞=" + dCoeffH[2, n3].ToString(), VpFont, MyBrush, (float)(0.5 * (x1 + x2) + Vh + dVSXM), (float)(0.5 * (y1 + y2) + 1.2 * Vp + dVSYM));
+                                    DrawStringK("T∞=" + dCoeffH[2, n3].ToString(), VpFont, MyBrush, (float)(0.5 * (x1 + x2) + Vh + dVSXM), (float)(0.5 * (y1 + y2) + 1.2 * Vp + dVSYM));
                                 }
                                 else
                                 {
-                                    frm1.mgrfx.DrawString("Q=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(0.5 * (x1 + x2) + Vh + dVSXM), (float)(0.5 * (y1 + y2) + 0.2 * Vp + dVSYM));
+                                    DrawStringK("Q=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(0.5 * (x1 + x2) + Vh + dVSXM), (float)(0.5 * (y1 + y2) + 0.2 * Vp + dVSYM));
                                 }
 
                             }
@@ -753,13 +753,13 @@ namespace PolarFEM
 
                                 if (iCoeffN[1, n3] == 1)
                                 {
-                                    frm1.mgrfx.DrawString("h=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(Xp + Vh + 0.2 * Vp + dVSXM), (float)(Yp + 0.1 * Vp + dVSYM));
+                                    DrawStringK("h=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(Xp + Vh + 0.2 * Vp + dVSXM), (float)(Yp + 0.1 * Vp + dVSYM));
 
-                                    frm1.mgrfx.DrawString("T∞=" + dCoeffH[2, n3].ToString(), VpFont, MyBrush, (float)(Xp + Vh + 0.2 * Vp + dVSXM), (float)(Yp + 1.1 * Vp + dVSYM));
+                                    DrawStringK("T∞=" + dCoeffH[2, n3].ToString(), VpFont, MyBrush, (float)(Xp + Vh + 0.2 * Vp + dVSXM), (float)(Yp + 1.1 * Vp + dVSYM));
                                 }
                                 else
                                 {
-                                    frm1.mgrfx.DrawString("Q=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(Xp + Vh + 0.2 * Vp + dVSXM), (float)(Yp + 0.1 * Vp + dVSYM));
+                                    DrawStringK("Q=" + dCoeffH[1, n3].ToString(), VpFont, MyBrush, (float)(Xp + Vh + 0.2 * Vp + dVSXM), (float)(Yp + 0.1 * Vp + dVSYM));
                                 }
                             }
                         }
@@ -794,7 +794,7 @@ namespace PolarFEM
                         MyBrush = new SolidBrush(Color.Red);
                     }
 
-                    frm1.mgrfx.DrawString(k.ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset * Vp) - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
+                    DrawStringK(k.ToString(), VpFont, MyBrush, (float)(Xp + (dNumOffset * Vp) - 0.5 * Vp + dVSXM), (float)(Yp - 0.5 * Vp + dVSYM));
                 }
 
                 if (bNodeNum)
@@ -809,7 +809,7 @@ namespace PolarFEM
                     {
                         // The label shows the global node number, not the local one, placed to the
                         // right of the node.
-                        frm1.mgrfx.DrawString(iINode[n1, k].ToString(), VpFont, MyBrush, (float)(dXX[iINode[n1, k]] / dWScale + Vh + dVSXM), (float)(1.0 - dYY[iINode[n1, k]] / dWScale + dVSYM));
+                        DrawStringK(iINode[n1, k].ToString(), VpFont, MyBrush, (float)(dXX[iINode[n1, k]] / dWScale + Vh + dVSXM), (float)(1.0 - dYY[iINode[n1, k]] / dWScale + dVSYM));
                     }
 
                 }

@@ -296,7 +296,7 @@ namespace PolarFEM
                         y2=yc;
 
                         if (bCheckPoint1(xc,yc,ref x2,ref y2,BB)) {
-                            frm1.mgrfx.DrawString(j.ToString(),font, colbrush,(float)(x2+af+dVSXM),(float)(y2+dVSYM));
+                            DrawStringK(j.ToString(),font, colbrush,(float)(x2+af+dVSXM),(float)(y2+dVSYM));
                         }
                     }
                 }
