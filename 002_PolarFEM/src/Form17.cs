@@ -562,49 +562,19 @@ namespace PolarFEM
 
 		/// <summary>
 		/// The batch run itself, in the PolarFEM started by button1 (Form1_Load): the model file
-		/// is read as File > Open reads it, the calculation (1 deformation, 2 the physics of
+		/// is read as a dropped file is (Model.DropReadModel), the calculation (1 deformation, 2 the physics of
 		/// V.iYougo, 3 piezo coupled) runs as on the calculation panel, and a normal end writes
 		/// [case].out beside the model. The file is read with V.bRebootO set, as on a restart,
 		/// so the used-file list is not touched. Returns the exit code, 0 for a normal end.
 		/// </summary>
 		public int RunBatch(string file, int kind)
 		{
-			string ext = System.IO.Path.GetExtension(file).ToLower();
 			string outFile = System.IO.Path.ChangeExtension(file, ".out");
-			// モデルデータの読込み（ファイルを開くと同じ）
-			bool ok = false;
+			// モデルデータの読込み（ファイルのドロップと同じ．読めたときだけ「ﾌｧｲﾙ...から」と表示される）
 			V.bRebootO = true;
-			int fn = FileSystem.FreeFile();
-			try
-			{
-				FileSystem.FileOpen(fn, file, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-				if (ext == ".mdl")
-				{
-					string strFile = FileSystem.LineInput(fn).Substring(0, 3);
-					if (strFile == "202" || strFile == "203" || strFile == "301" || strFile == "302" || strFile == "303" || strFile == "304"
-						|| strFile == "305" || strFile == "306" || strFile == "311" || strFile == "312" || strFile == "320" || strFile == "321" || strFile == "330"
-						|| strFile == "340" || strFile == "341" || strFile == "342" || strFile == "343" || strFile == "344" || strFile == "345" || strFile == "346" || strFile == "347")
-					{
-						ok = !model.bReadOldModel(fn, int.Parse(strFile));
-					}
-					else
-					{
-						FileSystem.FileClose(fn);
-						FileSystem.FileOpen(fn, file, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-						ok = !model.bReadModel(fn, false);
-					}
-				}
-				else
-				{
-					ok = !model.bReadModel(fn, true);
-				}
-			}
-			catch
-			{
-				ok = false;
-			}
-			FileSystem.FileClose(fn);
+			model.DropReadModel(file);
 			V.bRebootO = false;
+			bool ok = frm1.statusBarPanel4.Text.StartsWith("ﾌｧｲﾙ" + file + "から");
 
 			// 計算（計算パネルの実行ボタンと同じ）
 			if (ok)
@@ -643,7 +613,7 @@ namespace PolarFEM
 			// 計算結果を[ｹｰｽ名].outに保存（計算結果の保存と同じ）
 			if (ok)
 			{
-				fn = FileSystem.FreeFile();
+				int fn = FileSystem.FreeFile();
 				try
 				{
 					FileSystem.FileOpen(fn, outFile, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
