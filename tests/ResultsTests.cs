@@ -155,9 +155,16 @@ namespace Tests
 			Click(app.frm3, "button1");				// 変形 > 実行
 			app.frm1.menuItem28.PerformClick();
 			app.frm6.checkBox8.Checked = false;		// 結果表示: 要素辺
-			string plot = Around(app, 0.25, 0.5);
+			string plot = Around(app, 0.25, 0.5), inner = Around(app, 0.5, 0.25), outer = Around(app, 1, 1);
 			app.frm6.checkBox8.Checked = true;
 			Assert.NotEqual(plot, Around(app, 0.25, 0.5));
+			// 外形線 with 熱伝達 外周のみ off: the interior sides leave the plot as it is, the outer ones show.
+			app.frm2.checkBox12.Checked = false;
+			app.frm6.checkBox53.Checked = true;
+			Assert.Equal(inner, Around(app, 0.5, 0.25));
+			Assert.NotEqual(outer, Around(app, 1, 1));
+			app.frm6.checkBox53.Checked = false;
+			app.frm2.checkBox12.Checked = true;
 			app.frm6.button31.PerformClick();
 		}
 

@@ -251,6 +251,15 @@ namespace Tests
 			app.frm17.label7.Text = Path.Combine(dir, "vw.txt");
 			app.frm17.button1.PerformClick();
 			Assert.Contains("拡張子", app.frm1.statusBarPanel4.Text);
+
+			// A model file that holds no elements is read but not calculated.
+			string empty = Path.Combine(dir, "empty.mdl");
+			File.WriteAllText(empty, "empty\r\nmodel\r\n");
+			app.frm17.label7.Text = empty;
+			app.frm17.button1.PerformClick();
+			WaitBatch(app);
+			Assert.Equal("ｴﾗｰ", app.frm17.label13.Text);
+			Assert.False(File.Exists(Path.Combine(dir, "empty.out")));
 		}
 	}
 }

@@ -549,6 +549,8 @@ namespace PolarFEM
 					if (!V.bRebootO)
 					{
 						cstr0 = cararg[1];
+						// The readers take the file's name from the open dialog, as DropReadModel sets it.
+						openFileDialog1.FileName = cstr0;
 					}
 					else
 					{

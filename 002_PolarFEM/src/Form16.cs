@@ -462,6 +462,8 @@ namespace PolarFEM
 			string dll = System.IO.Path.DirectorySeparatorChar == '\\' ? "PolarEXT.dll" : "libPolarEXT.so";
 			try
 			{
+				// The loaded library is removed first, so that this process keeps its own mapping.
+				System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, dll));
 				System.IO.File.Copy(V.strEXTE, System.IO.Path.Combine(Application.StartupPath, dll), true);
 			}
 			catch

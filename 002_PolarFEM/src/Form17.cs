@@ -570,11 +570,11 @@ namespace PolarFEM
 		public int RunBatch(string file, int kind)
 		{
 			string outFile = System.IO.Path.ChangeExtension(file, ".out");
-			// モデルデータの読込み（ファイルのドロップと同じ．読めたときだけ「ﾌｧｲﾙ...から」と表示される）
+			// モデルデータの読込み（ファイルのドロップと同じ．読めたときだけ「ﾌｧｲﾙ...から」と表示される．要素のないﾓﾃﾞﾙはｴﾗｰ）
 			V.bRebootO = true;
 			model.DropReadModel(file);
 			V.bRebootO = false;
-			bool ok = frm1.statusBarPanel4.Text.StartsWith("ﾌｧｲﾙ" + file + "から");
+			bool ok = frm1.statusBarPanel4.Text.StartsWith("ﾌｧｲﾙ" + file + "から") && V.iNE != 0;
 
 			// 計算（計算パネルの実行ボタンと同じ）
 			if (ok)

@@ -378,6 +378,8 @@ namespace PolarFEM
 
                     for (n1 = 1; n1 <= 4; n1++)
                     {
+                        // In the result view's outline mode interior sides are left off, so the plot shows through.
+                        if (iPFlag == 2 && bOutline && !bHeatOutline && V.bInEdge[n1, k]) continue;
                         if (!bOrder2nd)
                         {
                             n2 = n1 + 1;

@@ -131,8 +131,9 @@ namespace PolarFEM
                 if (bDispEdge) {
                     if (!bHeatOutline) {
                         // In outline mode, interior sides are drawn in the background colour so
-                        // that they are erased.
+                        // that they are erased; over the result plot they are left off.
                         if (V.bInEdge[k2,k1] & bOutline) {
+                            if (iPFlag == 2) return;
                             colpen = new System.Drawing.Pen(cVBackColor,PenWidth);
                         }else {
                             colpen= new System.Drawing.Pen(MSColor[iVColorEdge],PenWidth);
