@@ -12,17 +12,10 @@ namespace Tests
 	/// </summary>
 	public class AnalysisTests
 	{
-		// A control of a form by its field name (many of the panels' buttons are private).
-		static T Ctl<T>(object form, string name) where T : class
-		{
-			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance
-				| System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-		}
-
 		// Brings the button's tab pages to the front, as a user does, and clicks it.
 		static void Click(object form, string name)
 		{
-			Button b = Ctl<Button>(form, name);
+			Button b = App.Ctl<Button>(form, name);
 			for (Control c = b; c != null; c = c.Parent)
 			{
 				if (c is TabPage tp) ((TabControl)tp.Parent).SelectedTab = tp;
@@ -140,7 +133,7 @@ namespace Tests
 		// Sets the Form3 text boxes and clicks a run button.
 		static void Run(App app, string button, params string[] boxes)
 		{
-			for (int k = 0; k + 1 < boxes.Length; k += 2) Ctl<TextBox>(app.frm3, boxes[k]).Text = boxes[k + 1];
+			for (int k = 0; k + 1 < boxes.Length; k += 2) App.Ctl<TextBox>(app.frm3, boxes[k]).Text = boxes[k + 1];
 			Click(app.frm3, button);
 		}
 

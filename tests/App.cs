@@ -37,6 +37,13 @@ namespace Tests
 
 		static App current;
 
+		/// <summary>A control of a form by its field name (many of the panels' controls are private).</summary>
+		public static T Ctl<T>(object form, string name) where T : class
+		{
+			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance
+				| System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+		}
+
 		public static App Get()
 		{
 			if (current == null) { current = new App(); }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using PolarFEM;
 using Xunit;
@@ -21,11 +20,6 @@ namespace Tests
 			return d;
 		}
 
-		static T Field<T>(object o, string name) where T : class
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-		}
-
 		// A menu item or button whose file dialog is answered with path.
 		static void Run(FileDialog dlg, string path, Action click)
 		{
@@ -41,14 +35,14 @@ namespace Tests
 			string pts = Path.Combine(dir, "points.txt"), els = Path.Combine(dir, "elems.txt");
 			File.WriteAllText(pts, "1,0,0\n2,10,0\n3,20,0\n4,0,5\n5,10,5\n6,20,5.5\n");
 			File.WriteAllText(els, "1,1,2,5,4\n2,2,3,6,6\n3,2,6,5,5\n");
-			var open = Field<OpenFileDialog>(app.frm2, "openFileDialog1");
-			app.frm2.tabControl1.SelectedTab = Field<TabPage>(app.frm2, "tabPage15");	// 読込み
-			Field<RadioButton>(app.frm2, "radioButton25").Checked = true;		// 節点
+			var open = App.Ctl<OpenFileDialog>(app.frm2, "openFileDialog1");
+			app.frm2.tabControl1.SelectedTab = App.Ctl<TabPage>(app.frm2, "tabPage15");	// 読込み
+			App.Ctl<RadioButton>(app.frm2, "radioButton25").Checked = true;		// 節点
 			Assert.Equal(1, V.iRDataType);
-			Run(open, pts, Field<Button>(app.frm2, "button60").PerformClick);
-			Field<RadioButton>(app.frm2, "radioButton24").Checked = true;		// 要素
+			Run(open, pts, App.Ctl<Button>(app.frm2, "button60").PerformClick);
+			App.Ctl<RadioButton>(app.frm2, "radioButton24").Checked = true;		// 要素
 			Assert.Equal(2, V.iRDataType);
-			Run(open, els, Field<Button>(app.frm2, "button60").PerformClick);
+			Run(open, els, App.Ctl<Button>(app.frm2, "button60").PerformClick);
 			Assert.Equal(6, V.iNP);
 			Assert.Equal(3, V.iNE);
 			Assert.Equal(5.5, V.dYY[6]);

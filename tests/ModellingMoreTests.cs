@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using PolarFEM;
 using Xunit;
+using static Tests.ModellingTests;
 
 namespace Tests
 {
@@ -10,34 +11,6 @@ namespace Tests
 	/// </summary>
 	public class ModellingMoreTests
 	{
-		static void Click(App app, double x, double y)
-		{
-			double s = V.dZoom / V.dVScale;
-			var e = new MouseEventArgs(MouseButtons.Left, 1, app.mdraw.iWtoMX(x * s), app.mdraw.iWtoMY(1 - y * s), 0);
-			app.mdraw.MouseDown(e);
-			app.mdraw.MouseUp(e);
-		}
-
-		static T C<T>(object form, string name) where T : class
-		{
-			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-		}
-
-		static void Press(object form, string name) { C<Button>(form, name).PerformClick(); }
-
-		static App Start()
-		{
-			App app = App.Fresh();
-			if (!V.bGridSnap) { app.frm1.menuItem40.PerformClick(); }
-			return app;
-		}
-
-		static void Quad(App app, double x1, double y1, double x2, double y2)
-		{
-			Press(app.frm2, "button2");
-			Click(app, x1, y1); Click(app, x2, y1); Click(app, x2, y2); Click(app, x1, y2);
-		}
-
 		[Fact]
 		public void SmoothingAllNodesKeepsTheOutline()
 		{
@@ -79,11 +52,11 @@ namespace Tests
 			app.frm2.tabControl1.SelectedIndex = 0;
 			app.frm2.tabControl4.SelectedIndex = 1;   // 分割
 			Application.DoEvents();
-			C<RadioButton>(app.frm2, "radioButton3").Checked = true;   // 要素分割
+			App.Ctl<RadioButton>(app.frm2, "radioButton3").Checked = true;   // 要素分割
 			Press(app.frm2, "button9");
 			Click(app, 0.3, 0.3);
-			C<TextBox>(app.frm2, "textBox4").Text = "3";
-			C<TextBox>(app.frm2, "textBox6").Text = "2";
+			App.Ctl<TextBox>(app.frm2, "textBox4").Text = "3";
+			App.Ctl<TextBox>(app.frm2, "textBox6").Text = "2";
 			Press(app.frm2, "button10");
 			Assert.Equal(6, V.iNE);
 			Assert.Equal(12, V.iNP);

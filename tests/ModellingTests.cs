@@ -12,7 +12,7 @@ namespace Tests
 	public class ModellingTests
 	{
 		/// <summary>A click of the given button at model coordinates (x, y).</summary>
-		static void Click(App app, double x, double y, MouseButtons b = MouseButtons.Left)
+		internal static void Click(App app, double x, double y, MouseButtons b = MouseButtons.Left)
 		{
 			double s = V.dZoom / V.dVScale;
 			var e = new MouseEventArgs(b, 1, app.mdraw.iWtoMX(x * s), app.mdraw.iWtoMY(1 - y * s), 0);
@@ -20,13 +20,7 @@ namespace Tests
 			app.mdraw.MouseUp(e);
 		}
 
-		/// <summary>A control of a form by its field name (many are private).</summary>
-		static T C<T>(object form, string name) where T : class
-		{
-			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-		}
-
-		static void Press(object form, string name) { C<Button>(form, name).PerformClick(); }
+		internal static void Press(object form, string name) { App.Ctl<Button>(form, name).PerformClick(); }
 
 		/// <summary>Shows a page of Form2: top tab (0 model, 1 mesh, 2 material, 3 conditions), and the sub tab.</summary>
 		static void Tab(App app, int top, int sub = 0)
@@ -38,7 +32,7 @@ namespace Tests
 		}
 
 		/// <summary>File > New with grid snap on (pitch 0.02), so clicks land on exact points.</summary>
-		static App Start()
+		internal static App Start()
 		{
 			App app = App.Fresh();
 			if (!V.bGridSnap) { app.frm1.menuItem40.PerformClick(); }
@@ -46,7 +40,7 @@ namespace Tests
 		}
 
 		/// <summary>A quad made by four clicks in mode 1 (Form2 "ｶｰｿﾙ指定").</summary>
-		static void Quad(App app, double x1, double y1, double x2, double y2)
+		internal static void Quad(App app, double x1, double y1, double x2, double y2)
 		{
 			Press(app.frm2, "button2");
 			Click(app, x1, y1); Click(app, x2, y1); Click(app, x2, y2); Click(app, x1, y2);
@@ -71,13 +65,13 @@ namespace Tests
 			Assert.Equal(0.6, V.dLx2[1], 9);
 
 			Tab(app, 0, 1);
-			C<RadioButton>(app.frm2, "radioButton4").Checked = true;
+			App.Ctl<RadioButton>(app.frm2, "radioButton4").Checked = true;
 			Press(app.frm2, "button84");
 			Assert.Equal(5, V.iMFlag);
 			Click(app, 0.4, 0.2); Click(app, 0.6, 0.4); Click(app, 0.4, 0.6); Click(app, 0.2, 0.4);
 			Assert.Equal(4, V.iNCurveSet);
-			C<TextBox>(app.frm2, "textBox4").Text = "3";
-			C<TextBox>(app.frm2, "textBox6").Text = "2";
+			App.Ctl<TextBox>(app.frm2, "textBox4").Text = "3";
+			App.Ctl<TextBox>(app.frm2, "textBox6").Text = "2";
 			Press(app.frm2, "button10");
 
 			Assert.Equal(6, V.iNE);
@@ -143,8 +137,8 @@ namespace Tests
 			Quad(app, 0.2, 0.2, 0.4, 0.4);
 
 			Tab(app, 3, 0);
-			C<CheckBox>(app.frm2, "checkBox6").Checked = true;
-			C<CheckBox>(app.frm2, "checkBox7").Checked = true;
+			App.Ctl<CheckBox>(app.frm2, "checkBox6").Checked = true;
+			App.Ctl<CheckBox>(app.frm2, "checkBox7").Checked = true;
 			Press(app.frm2, "button47");
 			Click(app, 0.2, 0.2);
 			Press(app.frm2, "button45");
@@ -152,8 +146,8 @@ namespace Tests
 			Assert.Equal(1, V.iIB[2, 1]);
 			Assert.Equal(1, V.iIB[3, 1]);
 
-			C<TextBox>(app.frm2, "textBox30").Text = "5";
-			C<TextBox>(app.frm2, "textBox31").Text = "-2";
+			App.Ctl<TextBox>(app.frm2, "textBox30").Text = "5";
+			App.Ctl<TextBox>(app.frm2, "textBox31").Text = "-2";
 			Press(app.frm2, "button55");
 			Click(app, 0.4, 0.4);
 			Press(app.frm2, "button53");
@@ -163,7 +157,7 @@ namespace Tests
 			Assert.Equal(-2.0, V.dFY[3]);
 
 			Tab(app, 2);
-			C<TextBox>(app.frm2, "textBox18").Text = "2";
+			App.Ctl<TextBox>(app.frm2, "textBox18").Text = "2";
 			Press(app.frm2, "button31");
 			Press(app.frm2, "button29");
 			Click(app, 0.3, 0.3);
@@ -215,21 +209,21 @@ namespace Tests
 		public void LineAndArcTypedInAreMade()
 		{
 			App app = Start();
-			C<TextBox>(app.frm5, "textBox1").Text = "1";
-			C<TextBox>(app.frm5, "textBox2").Text = "2";
-			C<TextBox>(app.frm5, "textBox3").Text = "3";
-			C<TextBox>(app.frm5, "textBox4").Text = "4";
+			App.Ctl<TextBox>(app.frm5, "textBox1").Text = "1";
+			App.Ctl<TextBox>(app.frm5, "textBox2").Text = "2";
+			App.Ctl<TextBox>(app.frm5, "textBox3").Text = "3";
+			App.Ctl<TextBox>(app.frm5, "textBox4").Text = "4";
 			Press(app.frm5, "button22");
 			Assert.Equal(1, V.iTLN);
 			Assert.Equal(new[] { 1.0, 2.0, 3.0, 4.0 }, new[] { V.dLx1[1], V.dLy1[1], V.dLx2[1], V.dLy2[1] });
 
 			// The panel opens on "centre, radius, angles".
 			app.frm5.tabControl1.SelectedIndex = 1;
-			C<TextBox>(app.frm5, "textBox5").Text = "1";
-			C<TextBox>(app.frm5, "textBox6").Text = "1";
-			C<TextBox>(app.frm5, "textBox13").Text = "2";
-			C<TextBox>(app.frm5, "textBox14").Text = "0";
-			C<TextBox>(app.frm5, "textBox15").Text = "90";
+			App.Ctl<TextBox>(app.frm5, "textBox5").Text = "1";
+			App.Ctl<TextBox>(app.frm5, "textBox6").Text = "1";
+			App.Ctl<TextBox>(app.frm5, "textBox13").Text = "2";
+			App.Ctl<TextBox>(app.frm5, "textBox14").Text = "0";
+			App.Ctl<TextBox>(app.frm5, "textBox15").Text = "90";
 			Press(app.frm5, "button1");
 			Assert.Equal(1, V.iTCN);
 			Assert.Equal(2.0, V.dRad[1]);
@@ -315,7 +309,7 @@ namespace Tests
 			Tab(app, 0, 5);
 			Press(app.frm2, "button111");
 			int before = V.iMband;
-			C<RadioButton>(app.frm2, "radioButton16").Checked = true;
+			App.Ctl<RadioButton>(app.frm2, "radioButton16").Checked = true;
 			Press(app.frm2, "button43");
 			Assert.True(V.iMband < before, V.iMband + " !< " + before);
 			for (int i = 1; i < V.iNP; i++) { Assert.True(V.dYY[i] <= V.dYY[i + 1] + 1e-12); }

@@ -16,13 +16,6 @@ namespace Tests
 		readonly ITestOutputHelper output;
 		public ResultsTests(ITestOutputHelper output) { this.output = output; }
 
-		// A control of a form by its field name (many of the panels' buttons are private).
-		static T Ctl<T>(object form, string name) where T : class
-		{
-			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance
-				| System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-		}
-
 		// The plate 2 x 1 (4 x 2 elements, E 2.1e11, t 0.01) fixed in x on the left edge and pulled
 		// by 1e4 N on the right edge (2500, 5000, 2500): sigma x = 1e4 / (1 x 0.01) = 1e6 everywhere.
 		const string Plate =
@@ -66,7 +59,7 @@ namespace Tests
 
 		static void Click(object form, string name)
 		{
-			object c = Ctl<Control>(form, name);
+			object c = App.Ctl<Control>(form, name);
 			c.GetType().GetMethod("PerformClick").Invoke(c, null);
 		}
 
@@ -351,7 +344,7 @@ namespace Tests
 			if (Directory.Exists(dir)) Directory.Delete(dir, true);
 			Directory.CreateDirectory(dir);
 			app.frm14.checkBox3.Checked = true;
-			App.AnswerFileDialog(Ctl<OpenFileDialog>(app.frm14, "openFileDialog1"), Path.Combine(dir, "step.bmp"));
+			App.AnswerFileDialog(App.Ctl<OpenFileDialog>(app.frm14, "openFileDialog1"), Path.Combine(dir, "step.bmp"));
 			Click(app.frm14, "button9");
 			Click(app.frm14, "button5");
 			app.frm14.checkBox3.Checked = false;
@@ -373,7 +366,7 @@ namespace Tests
 			Click(app.frm3, "button19");				// 荷重: the load factor window with the output button
 			string f = Path.Combine(Dir(), "num.txt");
 			File.Delete(f);
-			App.AnswerFileDialog(Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
+			App.AnswerFileDialog(App.Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
 			app.frm15.button2.PerformClick();
 			app.frm15.button31.PerformClick();
 			string[] l = File.ReadAllLines(f);
@@ -409,7 +402,7 @@ namespace Tests
 			Click(app.frm3, "button19");
 			string f = Path.Combine(Dir(), "numT.txt");
 			File.Delete(f);
-			App.AnswerFileDialog(Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
+			App.AnswerFileDialog(App.Ctl<SaveFileDialog>(app.frm15, "saveFileDialog1"), f);
 			app.frm15.button2.PerformClick();
 			app.frm15.button31.PerformClick();
 			string[] l = File.ReadAllLines(f);
