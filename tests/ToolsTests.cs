@@ -179,6 +179,32 @@ namespace Tests
 			V.bVWout = false;
 		}
 
+		[Fact]
+		public void LibraryCopyOfAMissingFileKeepsTheInstalledLibrary()
+		{
+			string lib = Path.Combine(Application.StartupPath, "libPolarEXT.so");
+			byte[] before = File.ReadAllBytes(lib);
+			App app = App.Fresh();
+			app.frm1.menuItem70.PerformClick();
+			app.frm16.checkBox1.Checked = false;
+			app.frm16.checkBox2.Checked = false;
+			app.frm16.textBox12.Text = "5";
+			app.frm16.textBox13.Text = Path.Combine(TempDir(), "libNoSuch.so");
+			// はい, as soon as the confirmation shows.
+			EventHandler yes = null;
+			yes = (s, e) =>
+			{
+				if (!app.caution.Visible) return;
+				app.caution.VisibleChanged -= yes;
+				app.caution.BeginInvoke((Action)(() => app.caution.button1.PerformClick()));
+			};
+			app.caution.VisibleChanged += yes;
+			app.frm16.button4.PerformClick();
+			Assert.StartsWith("dllｺﾋﾟｰに失敗しました．", app.frm1.statusBarPanel4.Text);
+			Assert.Equal(before, File.ReadAllBytes(lib));
+			app.frm16.Hide();
+		}
+
 		// Until no batch slot is running (Aqua), at most a minute.
 		static void WaitBatch(App app)
 		{

@@ -548,8 +548,8 @@ namespace PolarFEM
 					//参照可のﾌｧｲﾙがあれば参照する．
 					if (!V.bRebootO)
 					{
-						cstr0 = cararg[1];
-						// The readers take the file's name from the open dialog, as DropReadModel sets it.
+						cstr0 = System.IO.Path.GetFullPath(cararg[1]);
+						// The readers take the file's full name from the open dialog, as DropReadModel sets it.
 						openFileDialog1.FileName = cstr0;
 					}
 					else

@@ -462,8 +462,9 @@ namespace PolarFEM
 			string dll = System.IO.Path.DirectorySeparatorChar == '\\' ? "PolarEXT.dll" : "libPolarEXT.so";
 			try
 			{
-				// The loaded library is removed first, so that this process keeps its own mapping.
-				System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, dll));
+				// The loaded library is removed first, so that this process keeps its own mapping;
+				// it stays when the chosen file is not there to be copied.
+				if (System.IO.File.Exists(V.strEXTE)) System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, dll));
 				System.IO.File.Copy(V.strEXTE, System.IO.Path.Combine(Application.StartupPath, dll), true);
 			}
 			catch
