@@ -183,13 +183,15 @@ namespace Tests
 			MakeModel();
 			V.strOWFile = path;
 			app.frm1.menuItem5.PerformClick();
+			Assert.False(V.bDirtFlag);
 
-			// the open model keeps its nodes; the file's come after them
+			// the open model keeps its nodes, the file's come after them, and the model is marked changed
 			App.AnswerFileDialog(app.frm1.openFileDialog1, path);
 			app.frm1.menuItem58.PerformClick();
 			Assert.Equal("ファイル" + path + "からモデルをインポートしました．", app.frm1.statusBarPanel4.Text);
 			Assert.Equal(8, V.iNP);
 			Assert.Equal(2, V.iNE);
+			Assert.True(V.bDirtFlag);
 			Assert.Equal(2.0, V.dXX[7]);
 			Assert.Equal(new[] { 5, 6, 7, 8 }, new[] { V.iINode[1, 2], V.iINode[2, 2], V.iINode[3, 2], V.iINode[4, 2] });
 			Assert.Equal(2, V.iMatM[2]);
@@ -197,21 +199,6 @@ namespace Tests
 			Assert.True(V.bSFXY[7]);
 			Assert.Equal(2, V.iTLN);
 			Assert.Equal(2, V.iTCN);
-		}
-
-		[Fact]
-		public void AnImportedModelIsMarkedChanged()
-		{
-			var app = App.Fresh();
-			string path = Path.Combine(Dir(), "part2.mdl");
-			MakeModel();
-			V.strOWFile = path;
-			app.frm1.menuItem5.PerformClick();
-			Assert.False(V.bDirtFlag);
-			App.AnswerFileDialog(app.frm1.openFileDialog1, path);
-			app.frm1.menuItem58.PerformClick();
-			Assert.Equal(2, V.iNE);
-			Assert.True(V.bDirtFlag);
 		}
 
 		[Fact]

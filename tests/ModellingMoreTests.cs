@@ -15,8 +15,7 @@ namespace Tests
 		public void SmoothingAllNodesKeepsTheOutline()
 		{
 			App app = Start();
-			Quad(app, 0.2, 0.2, 0.4, 0.4);
-			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			TwoQuads(app);
 			Quad(app, 0.2, 0.4, 0.4, 0.6);
 			Quad(app, 0.4, 0.4, 0.6, 0.6);
 			Press(app.frm2, "button5");
@@ -68,8 +67,7 @@ namespace Tests
 		public void UndoShowsTheRestoredCounts()
 		{
 			App app = Start();
-			Quad(app, 0.2, 0.2, 0.4, 0.4);
-			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			TwoQuads(app);
 			Press(app.frm2, "button5");
 			Assert.Equal(6, V.iNP);
 			Press(app.frm2, "button4");

@@ -53,14 +53,27 @@ namespace Tests
 			Click(app, x1, y1); Click(app, x2, y2);
 		}
 
-		[Fact]
-		public void SquareOfFourLinesMeshesIntoTheDivisionsCount()
+		/// <summary>The square (0.2, 0.2) - (0.6, 0.6) of four lines.</summary>
+		static void Square(App app)
 		{
-			App app = Start();
 			Line(app, 0.2, 0.2, 0.6, 0.2);
 			Line(app, 0.6, 0.2, 0.6, 0.6);
 			Line(app, 0.6, 0.6, 0.2, 0.6);
 			Line(app, 0.2, 0.6, 0.2, 0.2);
+		}
+
+		/// <summary>Two quads side by side, (0.2, 0.2) - (0.4, 0.4) and (0.4, 0.2) - (0.6, 0.4), sharing a side.</summary>
+		internal static void TwoQuads(App app)
+		{
+			Quad(app, 0.2, 0.2, 0.4, 0.4);
+			Quad(app, 0.4, 0.2, 0.6, 0.4);
+		}
+
+		[Fact]
+		public void SquareOfFourLinesMeshesIntoTheDivisionsCount()
+		{
+			App app = Start();
+			Square(app);
 			Assert.Equal(4, V.iTLN);
 			Assert.Equal(0.6, V.dLx2[1], 9);
 
@@ -92,10 +105,7 @@ namespace Tests
 		public void AutoMeshWithNoNodeCountTakesTheGridSize()
 		{
 			App app = Start();
-			Line(app, 0.2, 0.2, 0.6, 0.2);
-			Line(app, 0.6, 0.2, 0.6, 0.6);
-			Line(app, 0.6, 0.6, 0.2, 0.6);
-			Line(app, 0.2, 0.6, 0.2, 0.2);
+			Square(app);
 			Tab(app, 1);
 			Press(app.frm2, "button86");
 			Click(app, 0.4, 0.2); Click(app, 0.6, 0.4); Click(app, 0.4, 0.6); Click(app, 0.2, 0.4);
@@ -114,8 +124,7 @@ namespace Tests
 		public void TwoCoincidentNodesPickedAreMergedIntoOne()
 		{
 			App app = Start();
-			Quad(app, 0.2, 0.2, 0.4, 0.4);
-			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			TwoQuads(app);
 			Assert.Equal(2, V.iNE);
 			Assert.Equal(8, V.iNP);
 
@@ -171,8 +180,7 @@ namespace Tests
 		public void FirstOrderMeshGoesToSecondOrderAndBack()
 		{
 			App app = Start();
-			Quad(app, 0.2, 0.2, 0.4, 0.4);
-			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			TwoQuads(app);
 			Press(app.frm2, "button5");
 			Assert.Equal(6, V.iNP);
 			Press(app.frm2, "button95");
@@ -192,8 +200,7 @@ namespace Tests
 		public void UndoBringsBackTheModelBeforeTheLastChange()
 		{
 			App app = Start();
-			Quad(app, 0.2, 0.2, 0.4, 0.4);
-			Quad(app, 0.4, 0.2, 0.6, 0.4);
+			TwoQuads(app);
 			Press(app.frm2, "button4");
 			Click(app, 0.3, 0.3);
 			Press(app.frm2, "button3");
@@ -235,10 +242,7 @@ namespace Tests
 		public void DeletingALineRemovesEveryBoundaryBuiltOnIt()
 		{
 			App app = Start();
-			Line(app, 0.2, 0.2, 0.6, 0.2);
-			Line(app, 0.6, 0.2, 0.6, 0.6);
-			Line(app, 0.6, 0.6, 0.2, 0.6);
-			Line(app, 0.2, 0.6, 0.2, 0.2);
+			Square(app);
 			Tab(app, 1);
 			for (int n = 0; n < 2; n++)
 			{
