@@ -213,6 +213,14 @@ public partial class Calc : V {
 		//	************  中止プロシージャ  ************
 		ReError:
 		;
+		if (V.bVWout) {
+            //	解を元に戻す
+			ExtArray(flag: false);
+            //	開いた外部ファイルを閉じる
+			int[] argFileNumbers = [V.iFileNo];
+			FileSystem.FileClose(argFileNumbers);
+			model.BackUPRestore(false);
+		}
         //	ｶｯﾌﾟﾙ計算中で無いことにしておく
 		V.bCoupleFlag = false;
         //	ﾎﾟｽﾄﾌﾟﾛｾｯｻで用いる変数を初期化
@@ -251,6 +259,14 @@ public partial class Calc : V {
 		//	**************  計算中止  **************
 		StpError:
 		;
+		if (V.bVWout) {
+            //	解を元に戻す
+			ExtArray(flag: false);
+            //	開いた外部ファイルを閉じる
+			int[] argFileNumbers = [V.iFileNo];
+			FileSystem.FileClose(argFileNumbers);
+			model.BackUPRestore(false);
+		}
         //	ｶｯﾌﾟﾙ計算中で無いことにしておく
 		V.bCoupleFlag = false;
         //	ﾎﾟｽﾄﾌﾟﾛｾｯｻで用いる変数を初期化
