@@ -115,7 +115,7 @@ namespace PolarFEM
 				try
 				{
 					iCNout=(int)(double.Parse(frm3.textBox16.Text));
-					if(iCNout<0)
+					if(iCNout<=0)
 					{
 						frm1.statusBarPanel4.Text="出力回数の設定が正しくありません．正の整数を指定する必要があります．1を使用しました．";
 						iCNout=1;
