@@ -611,7 +611,7 @@ namespace PolarFEM
                                         // the eigenvalue is stored.
                                         Array.Copy(dTK0, dTK, dTK0.Length);
                                         nRetry++;
-                                        dSingular = 10.0 * dSingular;
+                                        dSingular = (dSingular == 0.0) ? 1e-006 : 10.0 * dSingular;
                                         for (int i = 1; i <= iNsize + iNTie; i++)
                                         {
                                             for (int j = 1; j <= iMband; j++)
@@ -658,8 +658,18 @@ namespace PolarFEM
                                     ddRmyu = dTime / dSum;
                                     // The next solve must start from the unconstrained, unshifted
                                     // stiffness again. bSolve and the constraint routines work on
-                                    // dTK directly.
+                                    // dTK directly. A shift raised by a retry is applied again.
                                     Array.Copy(dTK0, dTK, dTK0.Length);
+                                    if (nRetry > 0)
+                                    {
+                                        for (int i = 1; i <= iNsize + iNTie; i++)
+                                        {
+                                            for (int j = 1; j <= iMband; j++)
+                                            {
+                                                dTK[i, j] += dSingular * dMMd[i, j];
+                                            }
+                                        }
+                                    }
                                     dSum = 0;
 
                                     for (int i = 1; i <= iNsize + iNTie; i++)
