@@ -87,7 +87,7 @@ namespace PolarFEM
 	      // Number of frequency steps, truncated toward zero. With Frq1=0, Frq2=1.0E+4 and
 	      // dFrq=100 this gives 100, and the loop below runs ifrq=0..100, so 101 frequencies are
 	      // solved and stored.
-	      V.iIter    = (int)((V.Frq2-V.Frq1)/V.dFrq);
+	      V.iIter    = System.Math.Max(0,(int)((V.Frq2-V.Frq1)/V.dFrq));
 
 	      // que is the number of inner coupling passes per frequency. It stays 3 when none of the
 	      // three buttons is checked.
@@ -1010,6 +1010,11 @@ namespace PolarFEM
       // Stop on the first frequency: like the error exits, everything is released, but it is
       // reported as a stop. bAFlag is not changed here.
       blockh24:
+      if(bReNunb == true)
+      {
+         //ファイルを元に戻す．
+		   BackUPPost();
+      }
 
       V.dE            = new double[0,0,0,0];
 
