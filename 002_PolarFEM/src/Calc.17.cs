@@ -299,7 +299,11 @@ namespace PolarFEM
                         dTF[KE] = dTF[KE] - dTK[J, K] * dTF[J];
                     }
                 }
-                // The last pivot is divided by without the dSmall check applied to the other rows.
+                // The last pivot gets the same dSmall check applied to the other rows.
+                if(Math.Abs(dTK[N, 1]) < dSmall){
+                    bErr = true;
+                    return bErr;
+                }
                 dTU[N] = dTF[N] / dTK[N, 1];
                 for (J = (N) - 1; J >= 1; J += -1)
                 {
@@ -399,6 +403,10 @@ namespace PolarFEM
                         II = I + J - 1;
                         dTF1[II] = dTF1[II] - dTK1[J, I] * dTF1[J];
                     }
+                }
+                if(Math.Abs(dTK1[N, 1]) < dSmall){
+                    bErr = true;
+                    return bErr;
                 }
                 dTU1[N] = dTF1[N] / dTK1[N, 1];
                 for (J = (N) - 1; J >= 1; J += -1)
