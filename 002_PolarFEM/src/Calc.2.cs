@@ -150,9 +150,6 @@ namespace PolarFEM
 			//--------------------------
 			//配列初期化
 			//--------------------------
-			dValue = new double[iNP+1];                                    //節点電位
-			dEFX = new double[4,4,iNE+1];                                //x方向電界
-			dEFY = new double[4,4,iNE+1];                                //y方向電界
 			int ii, N, jj;
 			double EY;
 			try
@@ -169,6 +166,9 @@ namespace PolarFEM
 				model.WaitCursor(false, 0);
 				return;
 			}
+			dValue = new double[iNP+1];                                    //節点電位
+			dEFX = new double[4,4,iNE+1];                                //x方向電界
+			dEFY = new double[4,4,iNE+1];                                //y方向電界
 			//-------------
 			//電界設定
 			//-------------
@@ -410,6 +410,7 @@ namespace PolarFEM
 				if(iCoeffN[1,II] == 1)
 				{
 					HTC = dCoeffH[1,II];
+					QFlux = 0;
 					//周期的変動
 					if(bDynFlag|bHDynFlag)
 					{
