@@ -149,7 +149,7 @@ namespace PolarFEM
 					{
 						// In the remapped direction, element connectivity is rewritten too, so it
 						// names nodes in the same order as the coordinates passed in.
-						_iINode[i, j] = iRNPmap[iINode[i, j]];
+						_iINode[i, j] = V.iNPnum[iINode[i, j]];
 					}
 				}
 				_iSEGen[j] = 0;
