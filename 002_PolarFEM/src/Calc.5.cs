@@ -164,7 +164,7 @@ namespace PolarFEM  {
 									// dividing by zero.
 									V.dTK[INode1st, 1] = V.dTK[INode1st, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + L12 * kbak) * 2 * 3.141592653589793;
 									V.dTK[INode2nd, NumbG] = V.dTK[INode2nd, NumbG] + enq * L12 / 12 * (2 * System.Math.Abs(x12) + L12 * kbak) * 2 * 3.141592653589793;
-									V.dTK[INode2nd, 1] = V.dTK[INode2nd, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + L12 * kbak) * 2 * 3.141592653589793;
+									V.dTK[INode2nd, 1] = V.dTK[INode2nd, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + 3 * L12 * kbak) * 2 * 3.141592653589793;
 								}
 							} else  {
 								// The mid-side node is chosen from the edge number: edges 1 to 4
