@@ -206,6 +206,7 @@ namespace PolarFEM
 
 													iNEdgeSet--;
 
+													bAddEdge[eb,ea]=0;
 													DrawEdgeK(false,ea,eb);
 													break;
 												}
