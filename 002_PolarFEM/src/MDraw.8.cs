@@ -585,14 +585,21 @@ namespace PolarFEM
 
                                             // Shifts later picks down and updates their slots in
                                             // bLineSet. Without this, a later removal in the same
-                                            // drag would read a stale index. Only line slots are
-                                            // kept current here; bArcSet is not updated in this
-                                            // loop.
+                                            // drag would read a stale index. Each shifted entry
+                                            // updates its own map, bLineSet for a line and
+                                            // bArcSet for an arc.
                                             for (j = ICN2; j <= ICN - 1; j++)
                                             {
                                                 iCurveSet[j] = iCurveSet[j + 1];
                                                 bCurveSet[j] = bCurveSet[j + 1];
-                                                bLineSet[iCurveSet[j]] = j;
+                                                if (bCurveSet[j])
+                                                {
+                                                    bArcSet[iCurveSet[j]] = j;
+                                                }
+                                                else
+                                                {
+                                                    bLineSet[iCurveSet[j]] = j;
+                                                }
                                             }
 
                                             iCurveSet[ICN] = 0;
@@ -671,7 +678,14 @@ namespace PolarFEM
                                             {
                                                 iCurveSet[j] = iCurveSet[j + 1];
                                                 bCurveSet[j] = bCurveSet[j + 1];
-                                                bArcSet[iCurveSet[j]] = j;
+                                                if (bCurveSet[j])
+                                                {
+                                                    bArcSet[iCurveSet[j]] = j;
+                                                }
+                                                else
+                                                {
+                                                    bLineSet[iCurveSet[j]] = j;
+                                                }
                                             }
 
                                             iCurveSet[ICN] = 0;
