@@ -187,7 +187,7 @@ namespace PolarFEM
                 }
                 // Assigning an undefined number is refused, so every nonzero iMatD entry refers to
                 // a material whose flag was set by iTPropDef.
-                if (iIDMatD[lMatD] == 0)
+                if (lMatD > iReNM || iIDMatD[lMatD] == 0)
                 {
                     Error = true;
                     frm1.statusBarPanel4.Text = str3Y(iYougo) + "物性値の設定を中止しました．" + lMatD.ToString() + "番の物性値を定義する必要があります．";
@@ -428,7 +428,7 @@ namespace PolarFEM
                     return;
                 }
                 // Only checked when adding; a number with no stored constants cannot be assigned.
-                if (iIDMatP[lMatP] == 0)
+                if (lMatP > iReNM || iIDMatP[lMatP] == 0)
                 {
                     Error = true;
                     frm1.statusBarPanel4.Text = "ピエゾ物性値の設定を中止しました．" + lMatP.ToString() + "番の物性値を定義する必要があります．";
