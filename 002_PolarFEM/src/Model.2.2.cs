@@ -531,12 +531,12 @@ namespace PolarFEM
 								V.dXX[j] = X0 + R * System.Math.Cos(RR);
 								V.dYY[j] = Y0 + R * System.Math.Sin(RR);
 							}
-							else if (RR > T & RR <= T + Math.PI - 0.5 * (T - Th + Math.PI))
+							else if (RR > T & RR <= T + Math.PI - 0.5 * (T - Th + 2 * Math.PI))
 							{
 								V.dXX[j] = X0 + R * System.Math.Cos(V.dAng2[V.iCurveSet[1]]);
 								V.dYY[j] = Y0 + R * System.Math.Sin(V.dAng2[V.iCurveSet[1]]);
 							}
-							else if (RR > T + Math.PI - 0.5 * (T - Th + Math.PI) & RR < Th)
+							else if (RR > T + Math.PI - 0.5 * (T - Th + 2 * Math.PI) & RR < Th)
 							{
 								V.dXX[j] = X0 + R * System.Math.Cos(V.dAng1[V.iCurveSet[1]]);
 								V.dYY[j] = Y0 + R * System.Math.Sin(V.dAng1[V.iCurveSet[1]]);
@@ -550,13 +550,15 @@ namespace PolarFEM
 						X0 = V.dCntX[V.iCurveSet[1]]; Y0 = V.dCntY[V.iCurveSet[1]]; R = V.dRad[V.iCurveSet[1]];
 						
 						YL = V.dYY[j];
+						XXX1 = double.PositiveInfinity;
+						XXX2 = double.PositiveInfinity;
 						if (!(System.Math.Pow(R, 2.0) - System.Math.Pow((YL - Y0), 2.0) < 0.0))
 						{
 							
 							// Both circle points at the node's y are tested, +√ and then -√. S
 							// records that at least one lies on the arc, and the node moves to the
-							// candidate nearer its current x. If only one candidate lies on the
-							// arc, the other still holds a value left over from an earlier point.
+							// candidate nearer its current x. Both candidates start at infinity,
+							// so one that is not on the arc is never chosen.
 							XL = X0 + System.Math.Pow(System.Math.Pow(R, 2.0) - System.Math.Pow((YL - Y0), 2.0), 0.5);
 							
 							if (System.Math.Abs(XL - X0) < V.dSmall)
@@ -680,6 +682,8 @@ namespace PolarFEM
 						X0 = V.dCntX[V.iCurveSet[1]]; Y0 = V.dCntY[V.iCurveSet[1]]; R = V.dRad[V.iCurveSet[1]];
 						
 						XL = V.dXX[j];
+						YYY1 = double.PositiveInfinity;
+						YYY2 = double.PositiveInfinity;
 						// In y mode, a node whose x lies outside the circle, with R² < (x-X0)², is
 						// skipped.
 						if (!(System.Math.Pow(R, 2.0) - System.Math.Pow((XL - X0), 2.0) < 0.0))
