@@ -745,7 +745,7 @@ namespace PolarFEM
                                     RedimNodes(NG, 0, 0, 0, 0, 0, 0);
                                 }
                                 V.iCoeffN[1, n] = 1;V.iCoeffN[2, n] = jj;V.iCoeffN[3, n] = jj + 1;
-                                if (V.iCoeffN[3, n] >= 4)  V.iCoeffN[3, n] = 1;
+                                if (V.iCoeffN[3, n] > 4)  V.iCoeffN[3, n] = 1;
                                 V.iCoeffN[4, n] = 12;V.iCoeffN[5, n] = j;
                                 V.dCoeffH[1, n] = x;V.dCoeffH[2, n] = y;
                             }
@@ -805,7 +805,7 @@ namespace PolarFEM
                                     RedimNodes(NG, 0, 0, 0, 0, 0, 0);
                                 }
                                 V.iCoeffN[1, n] = 2;V.iCoeffN[2, n] = jj;V.iCoeffN[3, n] = jj + 1;
-                                if (V.iCoeffN[3, n] >= 4)  V.iCoeffN[3, n] = 1;
+                                if (V.iCoeffN[3, n] > 4)  V.iCoeffN[3, n] = 1;
                                 V.iCoeffN[4, n] = 12;V.iCoeffN[5, n] = j;
                                 V.dCoeffH[1, n] = x;V.dCoeffH[2, n] = 0;
                             }
