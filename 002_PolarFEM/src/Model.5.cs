@@ -223,7 +223,7 @@ namespace PolarFEM
 								RRX = - 0.5 * Math.PI;
 							}
 						}
-						else if (XYL[ii] - X0 > V.dSmall)
+						else if (XYL[ii] - X0 > 0.0)
 						{
 							RRX = System.Math.Atan((YYL[ii] - Y0) / (XYL[ii] - X0));
 						}
