@@ -994,12 +994,12 @@ namespace PolarFEM
             }
             for (ik = iNP; ik >= 1; ik--)
             {
-                // Keeps the UI responsive and lets bStopFlag be set. A stop returns true before
-                // any references are rewritten, so iHTemp changes are discarded.
+                // Keeps the UI responsive and lets bStopFlag be set. A stop ends the search, and
+                // the pairs found so far are still merged below.
                 System.Windows.Forms.Application.DoEvents();
                 if (bStopFlag)
                 {
-                    return true;
+                    break;
 
                 }
                 if (bEP[ik])
