@@ -673,10 +673,11 @@ namespace PolarFEM
             // 4*atan(1) = PI, a half circle.
             double ARG = 4 * Math.Atan(TanX);
 
-            // A bulge near zero means a straight segment. No arc is added, and the caller also
-            // adds no line for this segment.
+            // A bulge near zero means a straight segment. A line is added for this segment
+            // instead of an arc.
             if (Math.Abs(ARG) < dSmall)
             {
+                AddLine(VX1, VY1, VX2, VY2);
                 return;
             }
 
