@@ -2952,7 +2952,7 @@ namespace PolarFEM
 
                                 // The single-band fill colour is valMin's band, clamped to
                                 // 1..colorNum just below.
-                                if (Math.Abs((valMin - pmin) / pitch) + 1 > colorNum + 1)
+                                if ((valMin - pmin) / pitch + 1 > colorNum + 1)
                                     colorIdx = colorNum + 1;
                                 else
                                     colorIdx = (int)((valMin - pmin) / pitch) + 1;
@@ -3476,7 +3476,7 @@ namespace PolarFEM
                                 jxx3 = (float)((xMax + V.dScale * uMax) / V.dWScale + V.dVSXP);
                                 jyy3 = (float)(1 - (yMax + V.dScale * vMax) / V.dWScale + V.dVSYP);
 
-                                if (Math.Abs((valMin - pmin) / pitch) + 1 > colorNum + 1)
+                                if ((valMin - pmin) / pitch + 1 > colorNum + 1)
                                     colorIdx = colorNum + 1;
                                 else
                                     colorIdx = (int)((valMin - pmin) / pitch) + 1;
@@ -4222,12 +4222,12 @@ namespace PolarFEM
 
                             if (V.bHighMag == false)
                             {
-                                ccl = V.cContour[colorIdx];
+                                ccl = V.cContour[Math.Max(colorIdx, 1)];
                             }
 
                             else
                             {
-                                ccl = ContC[colorIdx];
+                                ccl = ContC[Math.Max(colorIdx, 1)];
                             }
 
                             // Values above the range take the top colour, and values below it are
@@ -4351,12 +4351,12 @@ namespace PolarFEM
 
                             if (V.bHighMag == false)
                             {
-                                ccl = V.cContour[colorIdx];
+                                ccl = V.cContour[Math.Max(colorIdx, 1)];
                             }
 
                             else
                             {
-                                ccl = ContC[colorIdx];
+                                ccl = ContC[Math.Max(colorIdx, 1)];
                             }
 
                             if (colorIdx < 1)
@@ -4517,12 +4517,12 @@ namespace PolarFEM
 
                             if (V.bHighMag == false)
                             {
-                                ccl = V.cContour[colorIdx];
+                                ccl = V.cContour[Math.Max(colorIdx, 1)];
                             }
 
                             else
                             {
-                                ccl = ContC[colorIdx];
+                                ccl = ContC[Math.Max(colorIdx, 1)];
                             }
 
                             if (colorIdx < 1)
@@ -4968,12 +4968,12 @@ namespace PolarFEM
 
                             if (V.bHighMag == false)
                             {
-                                Ccl = V.cContour[colorIdx];
+                                Ccl = V.cContour[Math.Max(colorIdx, 1)];
                             }
 
                             else
                             {
-                                Ccl = ContC[colorIdx];
+                                Ccl = ContC[Math.Max(colorIdx, 1)];
                             }
 
                             // Values below the range are written in the contrast colour.
