@@ -869,7 +869,7 @@ namespace PolarFEM
                         if (dYY[i] > y1) th = Math.PI / 2.0D;
                         if (dYY[i] <= y1) th = -(Math.PI / 2.0D);
                     }
-                    else if (dXX[i] - x1 > dSmall)
+                    else if (dXX[i] - x1 > 0.0D)
                     {
                         th = Math.Atan((dYY[i] - y1) / (dXX[i] - x1));
                     }
