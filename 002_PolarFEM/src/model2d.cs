@@ -421,6 +421,15 @@ namespace PolarFEM
                         // their two slope-intercept forms.
                         PointX = (num12 - num13) / (num11 - num10);
                         PointY = (num11 * PointX) + num13;
+                        // Lines on the same infinite line have no single crossing point.
+                        if (double.IsNaN(PointX) | double.IsNaN(PointY))
+                        {
+                            Error = true;
+                            this.frm1.statusBarPanel4.Text = "直線の切断ができませんでした.";
+                            this.WriteLog();
+                            this.WaitCursor(false, 0);
+                            return;
+                        }
                         // When the first line is horizontal its y range has no width, so y is
                         // checked only against the second line.
                         if ((Math.Abs(num11) <= V.dSmall) & (Math.Abs(num10) > V.dSmall))
