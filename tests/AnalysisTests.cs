@@ -420,6 +420,11 @@ namespace Tests
 			Near(us, sum / V.iIterSet, 0.1);
 			Assert.Equal(Color.Aqua, app.frm3.label90.ForeColor);
 			Assert.True(app.frm3.checkBox6.Enabled);
+			// An output interval of 0 is taken as 1.
+			Run(app, "button15", "textBox9", "2e-6", "textBox10", "20", "textBox16", "0");
+			Done(app);
+			Assert.Equal("1", app.frm3.textBox16.Text);
+			Assert.Equal(20, V.iIterSet);
 		}
 
 		[Fact]
@@ -503,6 +508,50 @@ namespace Tests
 			Near(us / (1 - Math.Pow(100 / 12659.0, 2)), V.dVecX[2 * tip - 1, 1], 1e-4);
 			Assert.Equal("NODE:" + tip, app.frm3.label110.Text);
 			Assert.Equal(Color.Aqua, app.frm3.label99.ForeColor);
+			// A start above the end solves the start frequency alone.
+			Run(app, "button27", "textBox14", "500", "textBox17", "50", "textBox18", "100");
+			Done(app);
+			Assert.Equal(0, V.iIter);
+			Near(us / (1 - Math.Pow(500 / 12659.0, 2)), V.dVecX[2 * tip - 1, 0], 1e-3);
+		}
+
+		// Rows of element, side and values read from a file by the panel's direct data read.
+		static void ReadRows(App app, string radio, string rows)
+		{
+			string path = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllText(path, rows + "\r\n");
+			App.Ctl<RadioButton>(app.frm2, radio).Checked = true;
+			App.AnswerFileDialog(App.Ctl<OpenFileDialog>(app.frm2, "openFileDialog1"), path);
+			Click(app.frm2, "button60");
+			System.IO.File.Delete(path);
+		}
+
+		[Fact]
+		public void FluxInAtTheBottomLeavesByConvectionAtTheTop()
+		{
+			// A column 10 wide and 100 high, k = 50: q = 100 in through the bottom side, h = 10 to
+			// 20 degrees on the top side (side 3 of the top element). The top is at 20 + q / h and
+			// the bottom q H / k above it, in the plane and as a cylinder about the y axis.
+			double L = 10, H = 100, q = 100, h = 10, Ta = 20, k = 50;
+			var app = Plate(L, H, 1, 5);
+			ThermalMaterial(app, k, k);
+			int bottom = 0, top = 0;
+			for (int e = 1; e <= V.iNE; e++)
+			{
+				if (V.dYY[V.iINode[1, e]] == 0 && V.dYY[V.iINode[2, e]] == 0) bottom = e;
+				if (V.dYY[V.iINode[3, e]] == H && V.dYY[V.iINode[4, e]] == H) top = e;
+			}
+			ReadRows(app, "radioButton38", bottom + ",1," + q);
+			ReadRows(app, "radioButton37", top + ",3," + h + "," + Ta);
+			Assert.Equal(2, V.iNumHT);
+			foreach (var axi in new[] { app.frm3.radioButton1, app.frm3.radioButton3 })
+			{
+				axi.Checked = true;
+				Run(app, "button3");
+				Done(app);
+				for (int i = 1; i <= V.iNP; i++) Near(Ta + q / h + q * (H - V.dYY[i]) / k, V.dValue[i], 1e-9);
+			}
+			app.frm3.radioButton1.Checked = true;
 		}
 	}
 }

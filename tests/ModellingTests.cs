@@ -174,6 +174,14 @@ namespace Tests
 			Assert.Equal(2, V.iMatM[1]);
 			Assert.Equal(2.1e11, V.dEE[2]);
 			Assert.Equal(1, V.iNNM);
+
+			// Field and piezo material numbers past the material table are refused as undefined.
+			App.Ctl<TextBox>(app.frm2, "textBox19").Text = "101";
+			Press(app.frm2, "button77");
+			Assert.Contains("101番の物性値を定義する必要があります", app.frm1.statusBarPanel4.Text);
+			App.Ctl<TextBox>(app.frm2, "textBox22").Text = "101";
+			Press(app.frm2, "button78");
+			Assert.Contains("101番の物性値を定義する必要があります", app.frm1.statusBarPanel4.Text);
 		}
 
 		[Fact]
@@ -212,15 +220,56 @@ namespace Tests
 			Assert.Equal(0.2, V.dXX[V.iINode[1, 1]], 9);
 		}
 
+		/// <summary>A line typed in by its end points (Form5 "直線").</summary>
+		static void TypedLine(App app, double x1, double y1, double x2, double y2)
+		{
+			app.frm5.tabControl1.SelectedIndex = 0;
+			Application.DoEvents();
+			App.Ctl<TextBox>(app.frm5, "textBox1").Text = x1.ToString("R");
+			App.Ctl<TextBox>(app.frm5, "textBox2").Text = y1.ToString("R");
+			App.Ctl<TextBox>(app.frm5, "textBox3").Text = x2.ToString("R");
+			App.Ctl<TextBox>(app.frm5, "textBox4").Text = y2.ToString("R");
+			Press(app.frm5, "button22");
+		}
+
+		/// <summary>The lines through the two points picked in mode 75 and cut (Form5 "直線切断").</summary>
+		static void Cut(App app, double x1, double y1, double x2, double y2)
+		{
+			app.frm5.tabControl1.SelectedIndex = 2;
+			Application.DoEvents();
+			Press(app.frm5, "button8");
+			Click(app, x1, y1);
+			Click(app, x2, y2);
+			Press(app.frm5, "button19");
+		}
+
+		[Fact]
+		public void TwoCrossingLinesAreCutWhereTheyCross()
+		{
+			App app = Start();
+			// Lines on one infinite line have no crossing: the cut is refused and no line is made.
+			TypedLine(app, 0.2, 0.2, 0.4, 0.4);
+			TypedLine(app, 0.5, 0.5, 0.7, 0.7);
+			Cut(app, 0.24, 0.24, 0.6, 0.6);
+			Assert.Equal("直線の切断ができませんでした.", app.frm1.statusBarPanel4.Text);
+			Assert.Equal(2, V.iTLN);
+
+			TypedLine(app, 0.2, 0.5, 0.5, 0.2);
+			Cut(app, 0.24, 0.24, 0.44, 0.26);
+			Assert.Equal("直線L1とL3を切断しました．", app.frm1.statusBarPanel4.Text);
+			Assert.Equal(7, V.iTLN);
+			Assert.True(V.bLDele[1] && V.bLDele[3]);
+			for (int i = 4; i <= 7; i++)
+			{
+				Assert.True(Math.Abs(V.dLx1[i] - 0.35) < 1e-9 || Math.Abs(V.dLx2[i] - 0.35) < 1e-9);
+			}
+		}
+
 		[Fact]
 		public void LineAndArcTypedInAreMade()
 		{
 			App app = Start();
-			App.Ctl<TextBox>(app.frm5, "textBox1").Text = "1";
-			App.Ctl<TextBox>(app.frm5, "textBox2").Text = "2";
-			App.Ctl<TextBox>(app.frm5, "textBox3").Text = "3";
-			App.Ctl<TextBox>(app.frm5, "textBox4").Text = "4";
-			Press(app.frm5, "button22");
+			TypedLine(app, 1, 2, 3, 4);
 			Assert.Equal(1, V.iTLN);
 			Assert.Equal(new[] { 1.0, 2.0, 3.0, 4.0 }, new[] { V.dLx1[1], V.dLy1[1], V.dLx2[1], V.dLy2[1] });
 
