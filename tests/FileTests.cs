@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The File menu jobs (issue 8): new, save and open, older model files, result files, import, a
+	/// The File menu jobs: new, save and open, older model files, result files, import, a
 	/// dropped file and the refusal of a file that is not a model. The menu items' file dialogs are
 	/// answered as a user answers them (AnswerFileDialog); other files are opened the way the
 	/// recent-file items open them: the path goes into V.strUsedFile[2] and File > "1" is clicked.

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Import, export, picture (issue 9): DXF curves, the MARC input deck, the panel's point and
+	/// Import, export, picture: DXF curves, the MARC input deck, the panel's point and
 	/// element data, the node export and the view saved as a picture, on files the tests write.
 	/// </summary>
 	public class ImportExportTests

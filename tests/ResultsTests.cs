@@ -8,7 +8,7 @@ using Xunit.Abstractions;
 namespace Tests
 {
 	/// <summary>
-	/// Showing the results (issue 12): the results panel (Form4), the View menu, the tool windows
+	/// Showing the results: the results panel (Form4), the View menu, the tool windows
 	/// and the numerical output, on small models the program computes.
 	/// </summary>
 	public class ResultsTests
