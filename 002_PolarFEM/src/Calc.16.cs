@@ -25,7 +25,7 @@ namespace PolarFEM
          double  AlfaN=1;
          double  hhh;
 
-         bool  bScalarDef= frm3.checkBox28.Checked;
+         bool  bPlot= frm3.checkBox28.Checked;
 	      string stmp = "";
 	      string work = "";
 
@@ -728,7 +728,7 @@ namespace PolarFEM
 				   // Draws the response at the node named in label108. A number past iNP resets it
 				   // to 0. Any parse or drawing exception is swallowed so that it never stops the
 				   // sweep.
-				   if(bScalarDef==true)
+				   if(bPlot==true)
                {
                   ipro = int.Parse(frm3.label108.Text);
                   if(ipro <= V.iNP)
