@@ -651,9 +651,8 @@ namespace PolarFEM
                 else if (e.Button == MouseButtons.Right)
                 {
 
-                    // Right click drops the most recent selection. The count is decremented even
-                    // at 0; the range check at the top of the method then returns early on later
-                    // calls until the count is valid again.
+                    // Right click drops the most recent selection. With nothing selected the count
+                    // goes to -1, which the mode's MFlag handler takes as the end of the mode.
                     if (V.iNElemSet > 0)
                         DrawElemK(false, V.iElemSet[V.iNElemSet]);
                     V.iNElemSet = V.iNElemSet - 1;
@@ -972,8 +971,7 @@ namespace PolarFEM
                 {
                     if (V.iNNodeSet > 0)
                         DrawNodeK(false, V.iNodeSet[V.iNNodeSet]);
-                    // The count is decremented even when it is already 0; the range check at the
-                    // top then stops further processing.
+                    // With nothing selected the count goes to -1, which ends the mode.
                     V.iNNodeSet--;
                     V.iNReg = 1;
                     V.fRegPoint = new System.Drawing.PointF[1];

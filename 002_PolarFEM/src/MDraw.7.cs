@@ -453,8 +453,8 @@ namespace PolarFEM
 					// In outline mode the picture is redrawn in full instead of erasing the single
 					// edge.
 					if(bOutline==true){
-						// With an empty list this reads slot 0 and makes iNEdgeSet negative; the
-						// outer catch only covers exceptions.
+						// With an empty list this reads slot 0 and makes iNEdgeSet -1, which the
+						// mode's MFlag handler takes as the end of the mode.
 						edge1=iEdgeSet1[iNEdgeSet];
 						edge2=iEdgeSet2[iNEdgeSet];
 					

@@ -755,7 +755,7 @@ namespace PolarFEM
 
                     }
 
-                    // The count drops even when it was already 0.
+                    // The count drops to -1 when it was already 0, which ends the mode.
                     iNCurveSet = iNCurveSet - 1;
                     bCurveSelect = false;
                 }
