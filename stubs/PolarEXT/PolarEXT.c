@@ -14,7 +14,7 @@
  *   dWOUT[3] = mean ux    dWOUT[4] = mean uy    dWOUT[5..] = 0
  *
  * over nodes 1..iNP, and returns 0 (go on; 1 would stop the exchange).
- * Built by 002_PolarFEM/PolarFEM.csproj (target PolarEXT) into bin/libPolarEXT.so, which
+ * Built by PolarFEM/PolarFEM.csproj (target PolarEXT) into bin/libPolarEXT.so, which
  * Mono's DllImport("PolarEXT") finds beside PolarFEM.exe.
  */
 #include <math.h>
