@@ -9,7 +9,7 @@ namespace PolarFEM
 	/// <summary>
 	/// モデリングのパネルです（Form1 の MDI 子フォーム）。要素・分割・移動・節点・無限要素・番号付け、
 	/// オートメッシュ、材料、境界条件、データのダイレクト読込みをタブに分けて持ちます。
-	/// ハンドラは Form2.cs, Form2-1.cs, Form2_1.cs, Form2.2.cs, Form2.Designer.cs にあります。
+	/// ハンドラは Form2.cs, Form2.NodesInfiniteMaterials.cs, Form2.MeshDataRead.cs, Form2.ReadTypesHeat.cs, Form2.Conditions.cs にあります。
 	/// </summary>
 	public partial class Form2 : System.Windows.Forms.Form
 	{

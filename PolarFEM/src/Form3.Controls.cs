@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace PolarFEM {
 	/// <summary>
 	/// 解析計算パネル（Form1 の MDI 子）のコントロール部分です。
-	/// イベントハンドラの大部分は Form3.Designer.cs にあります。
+	/// イベントハンドラの大部分は Form3.cs にあります。
 	/// </summary>
 	public partial class Form3 : System.Windows.Forms.Form {
 		private System.ComponentModel.IContainer components;

@@ -1,7 +1,7 @@
 namespace PolarFEM
 {
 	/// <summary>
-	/// Named values of the mode flags, taken into MDraw.5.cs by `using static PolarFEM.GList;`.
+	/// Named values of the mode flags, taken into MDraw.MFlags92-96.cs by `using static PolarFEM.GList;`.
 	/// </summary>
 	public static class GList
 	{
@@ -19,7 +19,7 @@ namespace PolarFEM
 	}
 }
 
-// MDraw.5.cs and Model.19.cs name these namespaces in using directives and take nothing from them.
+// MDraw.MFlags92-96.cs and Model.MARCt19File.cs name these namespaces in using directives and take nothing from them.
 namespace FEMShv3
 {
 }

@@ -8,8 +8,8 @@ namespace PolarFEM
 	/// model arrays, analysis and display flags, colours and settings, all as static members, so
 	/// forms reach them as V.name and the derived classes use them unqualified. Arrays are 1-based
 	/// (slot 0 unused) and are resized by Model's ReDim*, RedimNodes, ClearDim and ReAllocate
-	/// helpers. This part (V.cs) holds the names from _dFX to cGColor2; V.2.cs and V.3.cs hold
-	/// the rest.
+	/// helpers. This part (V.cs) holds the names from _dFX to cGColor2; V.cNodeNum-iColorNGen.cs
+	/// and V.iColorPMat-WTY.cs hold the rest.
 	/// </summary>
 	public partial class V
 	{
@@ -39,7 +39,7 @@ namespace PolarFEM
 		//  モデル配列 (RedimNodes / ClearDim が再確保)
 		//===============================================================
 		// Initial lengths are the initial capacities + 1 (iReNP, iReNE, iReLN, iReCN start at
-		// 100, the capacity that 新規作成 (FORM1.2.CS) gives with RedimNodes(100,100,100,100,100,...)),
+		// 100, the capacity that 新規作成 (Form1.FileMenu.cs) gives with RedimNodes(100,100,100,100,100,...)),
 		// because RedimNodes copies old-capacity + 1 entries out of each array.
 		public static bool[] bSFXY = new bool[100 + 1];		// 節点荷重の有無 (node)
 		public static bool[] bSNTemp = new bool[100 + 1];		// 節点温度の有無 (node)

@@ -3,7 +3,7 @@
  *
  * PolarFEM's users write PolarEXT themselves (from a sample that is not part of this
  * repository) and PolarFEM calls one of its functions PolarF1 .. PolarF10 during a
- * calculation when Tools > External program (PolarEXT) is switched on (Calc.22.cs CallDll).
+ * calculation when Tools > External program (PolarEXT) is switched on (Calc.CallDll.cs CallDll).
  * This file is a small replacement so that path can run: it exports PolarF1 .. PolarF10 with
  * the parameter list Calc.cs declares (every C# "ref" is a pointer; arrays arrive as a
  * pointer to their element [0], node and element numbers start at 1), leaves the model

@@ -5,7 +5,7 @@ namespace PolarFEM
 {
 	/// <summary>
 	/// Shared state of PolarFEM, part B (names cNodeNum to iColorNGen). Arrays are 1-based (slot 0
-	/// unused). The capacity arrays start at the sizes that 新規作成 (FORM1.2.CS) leaves behind:
+	/// unused). The capacity arrays start at the sizes that 新規作成 (Form1.FileMenu.cs) leaves behind:
 	/// RedimNodes(100,100,100,100,100,1000,100) and ClearDim give capacity + 1 slots, and
 	/// ClearResults gives the empty result arrays, because Form1_Load fills the default material
 	/// and RedimNodes copies iRe* + 1 old slots out of each array.
@@ -55,7 +55,7 @@ namespace PolarFEM
 		public static double ddZoom = 0.1;				// 拡大縮小の刻み
 
 		//===============================================================
-		//  表示座標系 (新規作成 FORM1.2.CS の値)
+		//  表示座標系 (新規作成 Form1.FileMenu.cs の値)
 		//===============================================================
 		public static double dVScale = 1;				// 表示サイズ (モデルの大きさ)
 		public static double dWScale = 1;				// = dVScale / dZoom (or / dZoomP)
