@@ -78,7 +78,7 @@ namespace PolarFEM
 				{
 					// Newmark β and γ must be positive because both appear as divisors. They fall
 					// back to 0.25 and 0.5.
-					dBE=(double)(double.Parse(frm3.textBox15.Text));
+					dBE=double.Parse(frm3.textBox15.Text);
 					if(dBE<=0.0)
 					{
 						frm1.statusBarPanel4.Text="βの設定が正しくありません．0でない正の実数を指定する必要があります．0.25を使用しました．";
@@ -96,7 +96,7 @@ namespace PolarFEM
 
 				try
 				{
-					dGA=(double)(double.Parse(frm3.textBox12.Text));
+					dGA=double.Parse(frm3.textBox12.Text);
 					if(dGA<=0.0)
 					{
 						frm1.statusBarPanel4.Text="γの設定が正しくありません．0でない正の実数を指定する必要があります．0.5を使用しました．";

@@ -162,9 +162,9 @@ namespace PolarFEM  {
 									// varying linearly along the edge, r = |x| + s*kbak, and by
 									// 2*pi. kbak is set to zero for a zero-length edge to avoid
 									// dividing by zero.
-									V.dTK[INode1st, 1] = V.dTK[INode1st, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + L12 * kbak) * 2 * 3.141592653589793;
-									V.dTK[INode2nd, NumbG] = V.dTK[INode2nd, NumbG] + enq * L12 / 12 * (2 * System.Math.Abs(x12) + L12 * kbak) * 2 * 3.141592653589793;
-									V.dTK[INode2nd, 1] = V.dTK[INode2nd, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + 3 * L12 * kbak) * 2 * 3.141592653589793;
+									V.dTK[INode1st, 1] = V.dTK[INode1st, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + L12 * kbak) * 2 * System.Math.PI;
+									V.dTK[INode2nd, NumbG] = V.dTK[INode2nd, NumbG] + enq * L12 / 12 * (2 * System.Math.Abs(x12) + L12 * kbak) * 2 * System.Math.PI;
+									V.dTK[INode2nd, 1] = V.dTK[INode2nd, 1] + enq * L12 / 12 * (4 * System.Math.Abs(x12) + 3 * L12 * kbak) * 2 * System.Math.PI;
 								}
 							} else  {
 								// The mid-side node is chosen from the edge number: edges 1 to 4
@@ -222,7 +222,7 @@ namespace PolarFEM  {
 									} else if (V.iCType == 2)  {
 										for (j = 1; j <= 3; j++) {
 											for (k = 1; k <= 3; k++) {
-												dKK[j, k] = dKK[j, k] + dweight[i] * dTTT[j] * dTTT[k] * enq * L12 * 2 * 3.141592653589793 * et;
+												dKK[j, k] = dKK[j, k] + dweight[i] * dTTT[j] * dTTT[k] * enq * L12 * 2 * System.Math.PI * et;
 											}
 										}
 									}
@@ -639,7 +639,7 @@ dyy[2] = dyy[2] + dInf * (dyy[2] - dyy[3]);
 								if (V.iCType == 0 | V.iCType == 1)  {
 									V.dTF[igyou] = V.dTF[igyou] + dEF[i] * dweight[j] * dweight[k] * dJAC * dTemp;
 								} else if (V.iCType == 2)  {
-									V.dTF[igyou] = V.dTF[igyou] + dEF[i] * dweight[j] * dweight[k] * dJAC * 2 * 3.141592653589793 * dRadius;
+									V.dTF[igyou] = V.dTF[igyou] + dEF[i] * dweight[j] * dweight[k] * dJAC * 2 * System.Math.PI * dRadius;
 								}
 							}
 						}
@@ -677,7 +677,7 @@ dyy[2] = dyy[2] + dInf * (dyy[2] - dyy[3]);
 									if (V.iCType == 0 | V.iCType == 1)  {
 										dK[i, icol] = dK[i, icol] + dSum * dweight[j] * dweight[k] * dJAC * dTemp;
 									} else if (V.iCType == 2)  {
-										dK[i, icol] = dK[i, icol] + dSum * dweight[j] * dweight[k] * dJAC * 2 * 3.141592653589793 * dRadius;
+										dK[i, icol] = dK[i, icol] + dSum * dweight[j] * dweight[k] * dJAC * 2 * System.Math.PI * dRadius;
 									}
 								}
 							}

@@ -367,11 +367,11 @@ namespace PolarFEM
                 // One segment is used per degree of sweep. When the end angle is not greater than
                 // the start angle, the arc crosses zero and 2π is added. For a start of 350° and
                 // an end of 10°, the sweep is 20°, so mm is 20.
-                mm = (int)(Math.Abs(dAng2[k]-dAng1[k])/3.1415926535897931*180.0);
+                mm = (int)(Math.Abs(dAng2[k]-dAng1[k])/Math.PI*180.0);
                 BB = Math.Abs(dAng2[k]-dAng1[k])*dRad[k]/dWScale;
             }else {
-                mm = (int)(Math.Abs(dAng2[k]+2*3.1415926535897931-dAng1[k])/3.1415926535897931*180);
-                BB = Math.Abs(dAng2[k]+2*3.1415926535897931-dAng1[k])*dRad[k]/dWScale;
+                mm = (int)(Math.Abs(dAng2[k]+2*Math.PI-dAng1[k])/Math.PI*180);
+                BB = Math.Abs(dAng2[k]+2*Math.PI-dAng1[k])*dRad[k]/dWScale;
             }
             // The segment count is kept between 3 and 180. Arcs that are short on screen (BB is
             // the arc length in view units) are capped at 8 or 60 segments.
@@ -385,7 +385,7 @@ namespace PolarFEM
             // Dividing the sweep evenly makes point mm+1 fall on the end angle. That point is also
             // set exactly below.
             if(dAng2[k]>dAng1[k]) { dtheta=(dAng2[k]-dAng1[k])/mm;
-            }else { dtheta=(dAng2[k]+(2*3.1415926535897931)-dAng1[k])/mm;
+            }else { dtheta=(dAng2[k]+(2*Math.PI)-dAng1[k])/mm;
             }
             for (i=1;i<=mm;i++)
             {

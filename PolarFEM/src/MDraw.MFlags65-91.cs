@@ -1131,7 +1131,7 @@ namespace PolarFEM
 									// below by sign. Example: from (0,0) to (-1,-1), Atan gives 45
 									// and adding 180 gives 225. From (1,-1), Atan gives -45 and
 									// adding 360 gives 315.
-									sass = Math.Atan((V.dPositY0[3] - V.dPositY0[2]) / (V.dPositX0[3] - V.dPositX0[2])) * 180 / 3.141592653589793;
+									sass = Math.Atan((V.dPositY0[3] - V.dPositY0[2]) / (V.dPositX0[3] - V.dPositX0[2])) * 180 / Math.PI;
 									//m96	//α（始点）位置の補正１～１８０を生成
 									if (V.dPositX0[3] - V.dPositX0[2] > 0)
 									{

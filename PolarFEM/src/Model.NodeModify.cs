@@ -446,23 +446,23 @@ namespace PolarFEM
 					
 					if (T > Th)
 					{
-						if (System.Math.Abs(T - 6.283185307179586) < t)
+						if (System.Math.Abs(T - 2 * Math.PI) < t)
 						{
-							T = 6.283185307179586;
+							T = 2 * Math.PI;
 						}
 					}
 					else
 					{
-						if (System.Math.Abs(Th - 6.283185307179586) < t)
+						if (System.Math.Abs(Th - 2 * Math.PI) < t)
 						{
-							Th = 6.283185307179586;
+							Th = 2 * Math.PI;
 						}
 					}
 					
-					if (System.Math.Abs(T - Th) < t | System.Math.Abs(T - Th) >= 6.283185307179586 - t)
+					if (System.Math.Abs(T - Th) < t | System.Math.Abs(T - Th) >= 2 * Math.PI - t)
 					{
 						Th = 0.0;
-						T = 6.283185307179586;
+						T = 2 * Math.PI;
 					}
 					
 					S = false;
