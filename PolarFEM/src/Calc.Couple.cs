@@ -188,8 +188,7 @@ public partial class Calc : V {
             //	解を元に戻す
 			ExtArray(flag: false);
             //	開いた外部ファイルを閉じる
-			int[] argFileNumbers = [V.iFileNo];
-			FileSystem.FileClose(argFileNumbers);
+			FileSystem.FileClose(V.iFileNo);
 			model.BackUPRestore(false);
 		}
 
@@ -217,8 +216,7 @@ public partial class Calc : V {
             //	解を元に戻す
 			ExtArray(flag: false);
             //	開いた外部ファイルを閉じる
-			int[] argFileNumbers = [V.iFileNo];
-			FileSystem.FileClose(argFileNumbers);
+			FileSystem.FileClose(V.iFileNo);
 			model.BackUPRestore(false);
 		}
         //	ｶｯﾌﾟﾙ計算中で無いことにしておく
@@ -263,8 +261,7 @@ public partial class Calc : V {
             //	解を元に戻す
 			ExtArray(flag: false);
             //	開いた外部ファイルを閉じる
-			int[] argFileNumbers = [V.iFileNo];
-			FileSystem.FileClose(argFileNumbers);
+			FileSystem.FileClose(V.iFileNo);
 			model.BackUPRestore(false);
 		}
         //	ｶｯﾌﾟﾙ計算中で無いことにしておく
