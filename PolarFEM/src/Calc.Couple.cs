@@ -16,14 +16,10 @@ public partial class Calc : V {
         try {
             // Arrays are indexed from 1, so each dimension is one larger than the count; any
             // allocation failure jumps to MemErr.
-            var EE = new double[4, 4, 3, V.iNE + 1];
-            V.dE = EE;
-            var SX = new double[4, 4, V.iNE + 1];
-            V.dSX = SX;
-            var SY = new double[4, 4, V.iNE + 1];
-            V.dSY = SY;
-            var TXY = new double[4, 4, V.iNE + 1];
-            V.dTXY = TXY;
+            V.dE = new double[4, 4, 3, V.iNE + 1];
+            V.dSX = new double[4, 4, V.iNE + 1];
+            V.dSY = new double[4, 4, V.iNE + 1];
+            V.dTXY = new double[4, 4, V.iNE + 1];
         }
         catch {
 			goto MemErr;
@@ -53,8 +49,7 @@ public partial class Calc : V {
 		try {
             // Text is parsed as a double and truncated, so "3.7" gives 3 iterations; zero or
             // negative becomes 1, and unparsable text falls back to 5.
-            var DD = double.Parse(frm3.textBox5.Text);
-            V.iIter = (int)DD;
+            V.iIter = (int)double.Parse(frm3.textBox5.Text);
             if (V.iIter <= 0) {
                 V.iIter = 1;
             }
