@@ -550,6 +550,10 @@ namespace Tests
 				Run(app, "button3");
 				Done(app);
 				for (int i = 1; i <= V.iNP; i++) Near(Ta + q / h + q * (H - V.dYY[i]) / k, V.dValue[i], 1e-9);
+				// A transient run with a very long step reaches the same field.
+				Run(app, "button18", "textBox9", "1e15", "textBox10", "2", "textBox16", "1", "textBox11", "1.0");
+				Done(app);
+				for (int i = 1; i <= V.iNP; i++) Near(Ta + q / h + q * (H - V.dYY[i]) / k, V.dValue1[i, V.iIterSet], 1e-6);
 			}
 			app.frm3.radioButton1.Checked = true;
 		}

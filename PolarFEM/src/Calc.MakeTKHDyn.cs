@@ -170,7 +170,7 @@ namespace PolarFEM
 											* (2.0 * dC1 + SS * ST) * 2.0 * Math.PI;
 										V.dTK[iPP, 1] = V.dTK[iPP, 1] 
 											+ CPi * SS / 12.0
-											* (4.0 * dC1 + SS * ST) * 2.0 * Math.PI;
+											* (4.0 * dC1 + 3.0 * SS * ST) * 2.0 * Math.PI;
 									}
 								} else {
 									// For a second-order element, the edge number 1 to 4 picks the
