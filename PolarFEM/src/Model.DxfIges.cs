@@ -1046,6 +1046,7 @@ namespace PolarFEM
                             if (S[i] + j <= iPN)
                             {
                                 iges_data = iges_data + P[S[i] + j];
+                                s1 = iges_data.Split(splitc);
                             }
                         }
                     }
